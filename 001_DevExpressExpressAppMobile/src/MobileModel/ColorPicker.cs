@@ -1,0 +1,10 @@
+using System;
+
+namespace DevExpress.ExpressApp.Mobile.MobileModel {
+    public class ColorPicker : Editor {
+        public ColorPicker()
+            : base() {
+            Type = "colorpicker";
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.ComponentModel;
+using Newtonsoft.Json;
+
+namespace DevExpress.ExpressApp.Mobile.MobileModel {
+	[Obsolete("This type is not used anymore.")]
+	[Browsable(false)]
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	public class LogicShowConfirmationDialog : LogicCall {
+		public LogicShowConfirmationDialog()
+			: base() {
+			Type = "ShowConfirmDialog";
+		}
+		[JsonProperty(PropertyName = "title")]
+		public string Title { get; set; }
+		[JsonProperty(PropertyName = "message")]
+		public string Message { get; set; }
+		[JsonProperty(PropertyName = "yesNext")]
+		public LogicCall[] YesNext { get; set; }
+		[JsonProperty(PropertyName = "noNext")]
+		public LogicCall[] NoNext { get; set; }
+		[JsonProperty(PropertyName = "yesText")]
+		public string YesText { get; set; }
+		[JsonProperty(PropertyName = "noText")]
+		public string NoText { get; set; }
+	}
+}

@@ -1,0 +1,40 @@
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+
+namespace JalmeFen.Module.Win.Controllers
+{
+    /// <summary>
+    /// Opens the same customer risk form as the 2022 action, pointed at the 2019 database.
+    /// </summary>
+    public class MusteriRiskLimitiController2019 : ViewController
+    {
+        public MusteriRiskLimitiController2019()
+        {
+            SimpleAction showWindowAction = new SimpleAction(this, "Müşteri Risk Limiti Raporu 2019", DevExpress.Persistent.Base.PredefinedCategory.Edit);
+            showWindowAction.ImageName = "ChartArea";
+            showWindowAction.Execute += showWindowAction_Execute;
+        }
+        /// <summary>
+        /// If no user object is found for the current name, the action ends silently.
+        /// </summary>
+        private void showWindowAction_Execute(object sender, SimpleActionExecuteEventArgs e)
+        {
+            IObjectSpace os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
+            object currentUser = os.GetObject(DevExpress.ExpressApp.SecuritySystem.CurrentUserName);
+            if (currentUser != null)
+            {
+                // Same user list as the 2022 customer risk action; other users get a message.
+                if (currentUser.ToString() == "Admin" || currentUser.ToString() == "user1" || currentUser.ToString() == "user2" || currentUser.ToString() == "user3")
+                {
+                    // Static and shared with the 2022 action: whichever action runs last decides
+                    // the database every new form instance uses.
+                    frmMusteriRiskRaporu.ConnectionString = "server=203.0.113.10;uid=<DB_USER>;pwd=<DB_PASSWORD>;database=DorlariaDB_V16_DEMO2019";
+                    var reportForm = new frmMusteriRiskRaporu();
+                    reportForm.ShowDialog();
+                }
+                else
+                    System.Windows.MessageBox.Show("Yetkiniz Bulunmamktadır.");
+            }
+        }
+    }
+}
