@@ -1,0 +1,1 @@
+namespace JalmeFen.Win { static class Program { static void Main() { } } }
