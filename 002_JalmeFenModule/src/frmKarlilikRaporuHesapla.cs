@@ -6,7 +6,6 @@ namespace JalmeFen.Module
 {
     partial class frmKarlilikRaporu
     {
-        public static string ConnectionString;
         /// <summary>
         /// Each invoice stock line in the range gets its own cost, supplier bonus and customer
         /// bonus, and the profit figures are then worked out from that line's subtotal.

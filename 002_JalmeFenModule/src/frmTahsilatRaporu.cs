@@ -24,6 +24,11 @@ namespace JalmeFen.Module
         private void Plasiyerler()
         {
             SqlConnection Baglanti = new SqlConnection(ConnectionString); // Bağlantımızı Oluşturalım
+            cmbPlasiyerler.Properties.Items.Clear();
+            // The sentinel is always item 0 and is selected before the reps are read, so
+            // btnRaporla_Click has a selected item even when the reps cannot be read.
+            cmbPlasiyerler.Properties.Items.Add("SECINIZ");
+            cmbPlasiyerler.SelectedIndex = 0;
             try
             {
                 Baglanti.Open(); //Bağlantımızı Açalım
@@ -33,10 +38,6 @@ namespace JalmeFen.Module
                 SqlKodlari = "SELECT * FROM dbo.view_Plasiyer Order By Kodu Asc";
                 SqlCommand SQLKomut = new SqlCommand(SqlKodlari, Baglanti);
                 SqlDataReader SQLOkuyucu = SQLKomut.ExecuteReader();
-                cmbPlasiyerler.Properties.Items.Clear();
-                // The sentinel is always item 0, so the count check below is always true and index
-                // 0 is selected on load.
-                cmbPlasiyerler.Properties.Items.Add("SECINIZ");
                 while (SQLOkuyucu.Read())
                 {
                     // Each item joins the code and the name with ';', which btnRaporla_Click
@@ -322,7 +323,7 @@ namespace JalmeFen.Module
                 // (DBNull) due date gives an empty string, which DateTime.Parse rejects with a
                 // FormatException before the try block is entered.
                 DateTime AlarmTarihi = DateTime.Parse(FaturaVadesi).AddHours(9);
-                SqlConnection Baglanti = new SqlConnection("server=203.0.113.10;uid=<user>;pwd=<password>;database=SampleDB");
+                SqlConnection Baglanti = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["SampleDB"].ConnectionString);
                 try
                 {
                     Baglanti.Open();
@@ -337,7 +338,7 @@ namespace JalmeFen.Module
                     // inserted.
                     if (SQLOkuyucu.Read())
                     {
-                        SqlConnection ConnectionUpdate = new SqlConnection("server=203.0.113.10;uid=<user>;pwd=<password>;database=SampleDB");
+                        SqlConnection ConnectionUpdate = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["SampleDB"].ConnectionString);
                         ConnectionUpdate.Open();
                         SqlCommand cmd = new SqlCommand("update MusteriTahsilatRaporu Set Not1=@Not1,Not2=@Not2 Where FaturaGuid=@FaturaGuid", ConnectionUpdate);
                         cmd.Parameters.Add("@Not1", SqlDbType.NVarChar);
@@ -353,7 +354,7 @@ namespace JalmeFen.Module
                     }
                     else
                     {
-                        SqlConnection ConnectionInsert = new SqlConnection("server=203.0.113.10;uid=<user>;pwd=<password>;database=SampleDB");
+                        SqlConnection ConnectionInsert = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["SampleDB"].ConnectionString);
                         ConnectionInsert.Open();
                         SqlCommand cmd = new SqlCommand("Insert Into MusteriTahsilatRaporu (Not1,Not2,Musteri_kodu,FaturaGuid) Values(@Not1,@Not2,@MusteriKodu,@FaturaGuid)", ConnectionInsert);
                         cmd.Parameters.Add("@Not1", SqlDbType.NVarChar);

@@ -53,6 +53,7 @@ public class WebDashboardCustomizeController : ObjectViewController<DetailView, 
         dashboard.ConfigureDataConnection += DashboardViewer_ConfigureDataConnection;
         dashboard.SetConnectionStringsProvider(new MyDataSourceWizardConnectionStringsProvider());
         dashboard.DashboardLoading += Dashboard_DashboardLoading;
+        dashboard.CustomParameters += DashboardDesigner_CustomParameters;
 
         dashboard.AllowExportDashboardItems = true;
         dashboard.AllowMaximizeItems = true;
@@ -93,7 +94,8 @@ public class WebDashboardCustomizeController : ObjectViewController<DetailView, 
         int ThisYear = DateTime.Today.Year + 1;
         int ThisMonth = 0;
         int DepoKodu = -1;
-        string PlasiyerKodu = "";
+        // Runs after DashboardLoading and overwrites its values, so a non-Admin keeps their own code here too.
+        string PlasiyerKodu = SecuritySystem.CurrentUserName == "Admin" ? "" : SecuritySystem.CurrentUserName;
         string StokKodu = "";
         string MusteriKodu = "";
         string MarkaKodu = "";

@@ -101,14 +101,14 @@ namespace DevExpress.ExpressApp.Mobile.ResourcesHttpHandler {
             }
         }
         protected virtual string MobileCacheLocationDirectoryPath() {
-            return HostingEnvironment.MapPath("~/resourcescache");
+            return HostingEnvironment.IsHosted ? HostingEnvironment.MapPath("~/resourcescache") : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "resourcescache");
         }
         protected virtual string GetFullPathInCache(string fileName) {
             string root = MobileCacheLocationDirectoryPath();
-            return Path.Combine(root, fileName).Replace("/", "\\");
+            return Path.Combine(root, fileName).Replace('/', Path.DirectorySeparatorChar);
         }
         bool IsInsideCacheDirectory(string fullPath) {
-            string root = Path.GetFullPath(MobileCacheLocationDirectoryPath()).TrimEnd('\\') + "\\";
+            string root = Path.GetFullPath(MobileCacheLocationDirectoryPath()).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             return Path.GetFullPath(fullPath).StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
         bool HasPermissionsToWriteDataToCache() {

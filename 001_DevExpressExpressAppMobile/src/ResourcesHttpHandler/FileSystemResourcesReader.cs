@@ -13,12 +13,12 @@ namespace DevExpress.ExpressApp.Mobile.ResourcesHttpHandler {
             string parsedResourceName = resourceName;
             string relativeAdditionalStaticFilesPath = ConfigurationManager.AppSettings[configFileResourcesDirectoryVariableName];
             if (relativeAdditionalStaticFilesPath != null && relativeAdditionalStaticFilesPath.Length > 0) {
-                string additionalFileLocation = parsedResourceName.Replace("/", "\\");
+                string additionalFileLocation = parsedResourceName.Replace('/', Path.DirectorySeparatorChar);
                 string additionalDirectoryFullPath = MobileStaticFilesLocationDirectoryPath(relativeAdditionalStaticFilesPath);
                 CheckAdditionalStaticDirectoryPathCorrectness(additionalDirectoryFullPath);
                 string rootRevirected = Path.Combine(additionalDirectoryFullPath, additionalFileLocation);
                 string[] revirectedPaths = new string[] { rootRevirected };
-                string additionalDirectoryPrefix = additionalDirectoryFullPath.TrimEnd('\\') + "\\";
+                string additionalDirectoryPrefix = additionalDirectoryFullPath.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 foreach (string s in revirectedPaths) {
                     FileInfo additionallFi = new FileInfo(s);
                     if (additionallFi.Exists && additionallFi.FullName.StartsWith(additionalDirectoryPrefix)) {
@@ -31,10 +31,10 @@ namespace DevExpress.ExpressApp.Mobile.ResourcesHttpHandler {
             return false;
         }
         protected virtual string MobileStaticFilesLocationDirectoryPath(string relativeDirectoryPath) {
-            return HostingEnvironment.MapPath("~/" + relativeDirectoryPath);
+            return HostingEnvironment.IsHosted ? HostingEnvironment.MapPath("~/" + relativeDirectoryPath) : Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, relativeDirectoryPath)).TrimEnd(Path.DirectorySeparatorChar);
         }
         protected virtual string GetProjectRootPath() {
-            return HostingEnvironment.MapPath("~");
+            return HostingEnvironment.IsHosted ? HostingEnvironment.MapPath("~") : AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
         }
         protected virtual void CheckAdditionalStaticDirectoryPathCorrectness(string additionalStaticDirectoryFullPath) {
             string projectRootFullPath = GetProjectRootPath();

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Collections.Generic;
 using System.Configuration;
-using System.Data.Services.Providers;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
@@ -66,7 +65,7 @@ namespace DevExpress.ExpressApp.Mobile.Services {
             catch (Exception ex) {
                 string message = "Cannot build a mobile application due to the following error: " + ex.Message;
                 Tracer.LogError(ex);
-                throw new WebFaultException<string>(message, HttpStatusCode.InternalServerError);
+                throw new HttpException((int)HttpStatusCode.InternalServerError, message);
             }
         }
         public string Log() {

@@ -31,12 +31,12 @@ namespace JalmeFen.Module.Win.Controllers
                 {
                     // This static member is shared with the 2019 stock controller, so whichever
                     // controller runs last decides the database for the next form it opens.
-                    frmDepoStokBakiyeRaporu.ConnectionString = "server=203.0.113.11;uid=report_user;pwd=<password>;database=DorlariaDB_V16_SAMPLE2022";
+                    frmDepoStokBakiyeRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_SAMPLE2022"].ConnectionString;
                     frmDepoStokBakiyeRaporu f = new frmDepoStokBakiyeRaporu();
                     f.ShowDialog();
                 }
                 else
-                    System.Windows.MessageBox.Show("Yetkiniz Bulunmamktadır.");
+                    System.Windows.Forms.MessageBox.Show("Yetkiniz Bulunmamktadır.");
             }
         }
     }

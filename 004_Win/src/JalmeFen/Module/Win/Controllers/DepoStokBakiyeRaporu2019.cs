@@ -31,13 +31,13 @@ namespace JalmeFen.Module.Win.Controllers
                 {
                     // Must be assigned before the form is constructed and shown, because the
                     // static value is overwritten each time either stock controller runs.
-                    frmDepoStokBakiyeRaporu.ConnectionString = "server=203.0.113.11;uid=report_user;pwd=<password>;database=DorlariaDB_V16_SAMPLE2019";
+                    frmDepoStokBakiyeRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_SAMPLE2019"].ConnectionString;
                     frmDepoStokBakiyeRaporu f = new frmDepoStokBakiyeRaporu();
                     // ShowDialog is modal and blocks this handler until the report window closes.
                     f.ShowDialog();
                 }
                 else
-                    System.Windows.MessageBox.Show("Yetkiniz Bulunmamktadır.");
+                    System.Windows.Forms.MessageBox.Show("Yetkiniz Bulunmamktadır.");
             }
         }
     }

@@ -29,12 +29,12 @@ namespace JalmeFen.Module.Win.Controllers
                 {
                     // Static, so this database stays in force for later instances until the 2019
                     // action replaces it.
-                    frmKarlilikRaporu.ConnectionString = "server=203.0.113.10;uid=<DB_USER>;pwd=<DB_PASSWORD>;database=DorlariaDB_V16_DEMO2022";
+                    frmKarlilikRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_DEMO2022"].ConnectionString;
                     var reportForm = new frmKarlilikRaporu();
                     reportForm.ShowDialog();
                 }
                 else
-                    System.Windows.MessageBox.Show("Yetkiniz Bulunmamktadır.");
+                    System.Windows.Forms.MessageBox.Show("Yetkiniz Bulunmamktadır.");
             }
         }
     }

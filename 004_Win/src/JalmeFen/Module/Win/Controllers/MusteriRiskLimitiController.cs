@@ -30,12 +30,12 @@ namespace JalmeFen.Module.Win.Controllers
                 {
                     // The connection string is static, so it stays pointed at this database for
                     // every later instance until another action assigns it.
-                    frmMusteriRiskRaporu.ConnectionString = "server=203.0.113.10;uid=<DB_USER>;pwd=<DB_PASSWORD>;database=DorlariaDB_V16_DEMO2022";
+                    frmMusteriRiskRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_DEMO2022"].ConnectionString;
                     var reportForm = new frmMusteriRiskRaporu();
                     reportForm.ShowDialog();
                 }
                 else
-                    System.Windows.MessageBox.Show("Yetkiniz Bulunmamktadır.");
+                    System.Windows.Forms.MessageBox.Show("Yetkiniz Bulunmamktadır.");
             }
         }
     }

@@ -29,12 +29,12 @@ namespace JalmeFen.Module.Win.Controllers
                 {
                     // Static and shared with the 2019 purchasing action, so the last action run
                     // decides the database for the form.
-                    frmSatinAlmaRaporu.ConnectionString = "server=203.0.113.10;uid=<DB_USER>;pwd=<DB_PASSWORD>;database=DorlariaDB_V16_DEMO2022";
+                    frmSatinAlmaRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_DEMO2022"].ConnectionString;
                     var reportForm = new frmSatinAlmaRaporu();
                     reportForm.ShowDialog();
                 }
                 else
-                    System.Windows.MessageBox.Show("Yetkiniz Bulunmamktadır.");
+                    System.Windows.Forms.MessageBox.Show("Yetkiniz Bulunmamktadır.");
             }
         }
     }

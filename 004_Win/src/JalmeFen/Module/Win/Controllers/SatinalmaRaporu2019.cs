@@ -29,12 +29,12 @@ namespace JalmeFen.Module.Win.Controllers
                 {
                     // Static and shared with the 2022 purchasing action; the value set last
                     // applies to every new instance.
-                    frmSatinAlmaRaporu.ConnectionString = "server=203.0.113.10;uid=<DB_USER>;pwd=<DB_PASSWORD>;database=DorlariaDB_V16_DEMO2019";
+                    frmSatinAlmaRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_DEMO2019"].ConnectionString;
                     var reportForm = new frmSatinAlmaRaporu();
                     reportForm.ShowDialog();
                 }
                 else
-                    System.Windows.MessageBox.Show("Yetkiniz Bulunmamktadır.");
+                    System.Windows.Forms.MessageBox.Show("Yetkiniz Bulunmamktadır.");
             }
         }
     }

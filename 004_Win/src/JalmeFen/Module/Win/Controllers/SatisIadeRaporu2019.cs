@@ -32,12 +32,12 @@ namespace JalmeFen.Module.Win.Controllers
                 {
                     // A static member set just before the form is created, pointing it at the 2019
                     // database. The 2022-or-2019 choice lives only here.
-                    frmSatisIadeRaporu.ConnectionString = "server=203.0.113.11;uid=report_user;pwd=<password>;database=DorlariaDB_V16_SAMPLE2019";
+                    frmSatisIadeRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_SAMPLE2019"].ConnectionString;
                     frmSatisIadeRaporu f = new frmSatisIadeRaporu();
                     f.ShowDialog();
                 }
                 else
-                    System.Windows.MessageBox.Show("Yetkiniz Bulunmamktadır.");
+                    System.Windows.Forms.MessageBox.Show("Yetkiniz Bulunmamktadır.");
             }
         }
     }

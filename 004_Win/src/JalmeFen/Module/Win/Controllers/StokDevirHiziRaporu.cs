@@ -29,12 +29,12 @@ namespace JalmeFen.Module.Win.Controllers
                 {
                     // Static, so the value stays in force for later instances until the 2019
                     // action replaces it.
-                    frmStokDevirHizi.ConnectionString = "server=203.0.113.10;uid=<DB_USER>;pwd=<DB_PASSWORD>;database=DorlariaDB_V16_DEMO2022";
+                    frmStokDevirHizi.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_DEMO2022"].ConnectionString;
                     var reportForm = new frmStokDevirHizi();
                     reportForm.ShowDialog();
                 }
                 else
-                    System.Windows.MessageBox.Show("Yetkiniz Bulunmamktadır.");
+                    System.Windows.Forms.MessageBox.Show("Yetkiniz Bulunmamktadır.");
             }
         }
     }

@@ -28,12 +28,12 @@ namespace JalmeFen.Module.Win.Controllers
                 {
                     // Static and shared with the 2022 action, so whichever action runs last
                     // decides the database.
-                    frmStokDevirHizi.ConnectionString = "server=203.0.113.10;uid=<DB_USER>;pwd=<DB_PASSWORD>;database=DorlariaDB_V16_DEMO2019";
+                    frmStokDevirHizi.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_DEMO2019"].ConnectionString;
                     var reportForm = new frmStokDevirHizi();
                     reportForm.ShowDialog();
                 }
                 else
-                    System.Windows.MessageBox.Show("Yetkiniz Bulunmamktadır.");
+                    System.Windows.Forms.MessageBox.Show("Yetkiniz Bulunmamktadır.");
             }
         }
     }

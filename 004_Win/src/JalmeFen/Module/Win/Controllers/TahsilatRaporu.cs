@@ -31,12 +31,12 @@ namespace JalmeFen.Module.Win.Controllers
                 {
                     // This static member is shared with the 2019 collections controller; it is set
                     // right before creating the form so the 2022 database is used.
-                    frmTahsilatRaporu.ConnectionString = "server=203.0.113.11;uid=report_user;pwd=<password>;database=DorlariaDB_V16_SAMPLE2022";
+                    frmTahsilatRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_SAMPLE2022"].ConnectionString;
                     frmTahsilatRaporu f = new frmTahsilatRaporu();
                     f.ShowDialog();
                 }
                 else
-                    System.Windows.MessageBox.Show("Yetkiniz Bulunmamktadır.");
+                    System.Windows.Forms.MessageBox.Show("Yetkiniz Bulunmamktadır.");
             }
         }
     }

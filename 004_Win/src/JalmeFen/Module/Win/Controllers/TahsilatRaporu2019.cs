@@ -31,12 +31,12 @@ namespace JalmeFen.Module.Win.Controllers
                 {
                     // Must be assigned before the form is created, since the 2022 controller
                     // writes a different database into the same static member.
-                    frmTahsilatRaporu.ConnectionString = "server=203.0.113.11;uid=report_user;pwd=<password>;database=DorlariaDB_V16_SAMPLE2019";
+                    frmTahsilatRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_SAMPLE2019"].ConnectionString;
                     frmTahsilatRaporu f = new frmTahsilatRaporu();
                     f.ShowDialog();
                 }
                 else
-                    System.Windows.MessageBox.Show("Yetkiniz Bulunmamktadır.");
+                    System.Windows.Forms.MessageBox.Show("Yetkiniz Bulunmamktadır.");
             }
         }
     }

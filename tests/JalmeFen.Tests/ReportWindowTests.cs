@@ -1,0 +1,214 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using JalmeFen.Module;
+using Xunit;
+
+namespace JalmeFen.Tests
+{
+    // J5-J9: each report window as its controller opens it (static ConnectionString from App.config,
+    // then shown). There is no SQL Server here, so every query ends in the window's error path.
+    public class ReportWindowTests
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        static void Click(Form f, string button) => F<Button>(f, button).PerformClick();
+        static string Sure(Form f) => F<Control>(f, "lblRaporSuresi").Text;
+        const string Bos = "Rapor Henüz oluşturulmadı....";
+
+        static T Open<T>(string database) where T : Form, new()
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            typeof(T).GetField("ConnectionString").SetValue(null, ConfigurationManager.ConnectionStrings[database].ConnectionString);
+            var f = new T();
+            f.Show();
+            return f;
+        }
+
+        static DataTable Table(params object[] columnsThenRows)
+        {
+            var t = new DataTable();
+            int n = Array.FindIndex(columnsThenRows, o => !(o is string));
+            for (int i = 0; i < n; i++) t.Columns.Add((string)columnsThenRows[i], typeof(double));
+            for (int i = n; i < columnsThenRows.Length; i += n) t.Rows.Add(new ArraySegment<object>(columnsThenRows, i, n).ToArray());
+            return t;
+        }
+
+        [Fact]
+        public void J5_Karlilik_reps_dates_input_checks_and_margin_from_footer_sums()
+        {
+            using (var f = Open<frmKarlilikRaporu>("DorlariaDB_V16_DEMO2022"))
+            {
+                var cmb = F<ComboBoxEdit>(f, "cmbPlasiyerler");
+                Assert.Equal("TUMU", cmb.SelectedItem);
+                Assert.Equal(new DateTime(DateTime.Today.Year, 1, 1), F<DateEdit>(f, "dtpBaslangicTarihi").EditValue);
+                Assert.Equal(DateTime.Today, F<DateEdit>(f, "dtpBitisTarihi").EditValue);
+
+                // No invoice number, "TUMU", no customer: nothing runs.
+                Click(f, "btnSadeceEvrakRaporla"); Click(f, "btnIkiTartihArasiniSorgula"); Click(f, "btnIkiTartihArasiniSorgulaLot"); Click(f, "btnFaturalariGetir");
+                Assert.Equal(Bos, Sure(f));
+
+                // The query fails here; the rows a query would give are bound when the time is shown,
+                // just before the margin is read from the footer sums: 300 / 2000 -> %15.00.
+                var grid = F<GridControl>(f, "gridControl1");
+                var lbl = F<Control>(f, "lblRaporSuresi");
+                DataTable sonuc = Table("AraToplam", "PrimDusulmusKarToplami", 1200.0, 100.0, 800.0, 200.0);
+                lbl.TextChanged += (s, e) => { if (lbl.Text != Bos) grid.DataSource = sonuc; };
+                cmb.Properties.Items.Add("P01;Ali Veli");
+                cmb.SelectedIndex = 1;
+                Click(f, "btnIkiTartihArasiniSorgula");
+                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+                Assert.Equal("Fatura Kar Oranı : %15.00", F<Control>(f, "lblFaturaKarligi").Text);
+
+                lbl.Text = Bos;
+                sonuc = Table("AraToplam", "PrimDusulmusKarToplami", 500.0, 0.0);
+                F<Control>(f, "txtEvrakSira").Text = "1042";
+                Click(f, "btnSadeceEvrakRaporla");
+                Assert.Equal("Fatura Kar Oranı : %0.00", F<Control>(f, "lblFaturaKarligi").Text);
+
+                lbl.Text = Bos;
+                F<Control>(f, "txtMusteri").Text = "120.001";
+                Click(f, "btnFaturalariGetir");
+                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+            }
+        }
+
+        [Fact]
+        public void J6_SatinAlma_defaults_day_count_and_required_customer()
+        {
+            using (var f = Open<frmSatinAlmaRaporu>("DorlariaDB_V16_DEMO2022"))
+            {
+                int gun = (int)(DateTime.Today - new DateTime(DateTime.Today.Year, 1, 1)).TotalDays;
+                Assert.Equal("Gün : " + gun, F<Control>(f, "lblGun").Text);
+                Assert.Equal(gun.ToString(), F<Control>(f, "txtMusteriBakiyeGunSayisi").Text);
+                Assert.Equal("30", F<Control>(f, "txtMin").Text);
+                Assert.Equal(2, F<ComboBox>(f, "cmbSiparisOnayDurumu").SelectedIndex);
+
+                Click(f, "btnRaporla");
+                Assert.Equal(Bos, Sure(f));
+                F<Control>(f, "txtMusteri").Text = "320.01";
+                Click(f, "btnRaporla");
+                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+                Assert.Null(F<GridControl>(f, "gridControl1").DataSource);
+            }
+        }
+
+        [Fact]
+        public void J7_StokDevirHizi_defaults_day_count_and_required_dates()
+        {
+            using (var f = Open<frmStokDevirHizi>("DorlariaDB_V16_DEMO2019"))
+            {
+                int yil = DateTime.Today.Year;
+                Assert.Equal("Gün : " + (DateTime.IsLeapYear(yil) ? 365 : 364), F<Control>(f, "lblGun").Text);
+                F<DateEdit>(f, "dtpBitisTarihi").EditValue = null;
+                Click(f, "btnRaporla");
+                Assert.Equal(Bos, Sure(f));
+                F<DateEdit>(f, "dtpBitisTarihi").EditValue = new DateTime(yil, 3, 1);
+                Assert.Equal("Gün : " + (DateTime.IsLeapYear(yil) ? 60 : 59), F<Control>(f, "lblGun").Text);
+                F<Control>(f, "txtStokKodu").Text = "s001,s002";
+                Click(f, "btnRaporla");
+                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+            }
+        }
+
+        [Fact]
+        public void J8_Tahsilat_sentinel_without_server_report_and_note_edit()
+        {
+            using (var f = Open<frmTahsilatRaporu>("DorlariaDB_V16_SAMPLE2022"))
+            {
+                // The reps cannot be read here; "SECINIZ" is still there and selected, so Raporla runs.
+                Assert.Equal("SECINIZ", F<ComboBoxEdit>(f, "cmbPlasiyerler").SelectedItem);
+                Click(f, "btnRaporla");
+                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+
+                // A note typed in the grid: its save ends in the SQL error path, caught.
+                var t = new DataTable();
+                foreach (var c in new[] { "Oid", "MusteriKodu", "Unvan", "FaturaNumarasi", "Not1", "Not2" }) t.Columns.Add(c);
+                t.Columns.Add("FaturaVadesi", typeof(DateTime));
+                t.Rows.Add(Guid.NewGuid().ToString(), "120.001", "Ali Veli", "A-1042", "", "", new DateTime(2026, 5, 1));
+                F<GridControl>(f, "gridControl1").DataSource = t;
+                var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1");
+                view.SetRowCellValue(0, F<DevExpress.XtraGrid.Columns.GridColumn>(f, "gridColumnNot1"), "Ayın 5'inde arayın");
+                Assert.Equal("Ayın 5'inde arayın", view.GetRowCellValue(0, "Not1"));
+            }
+        }
+
+        [Fact]
+        public void J9_DepoStok_Risk_SatisIade_defaults_input_checks_and_report()
+        {
+            using (var f = Open<frmDepoStokBakiyeRaporu>("DorlariaDB_V16_SAMPLE2019"))
+            {
+                Assert.Equal("TUMU", F<ComboBoxEdit>(f, "cmbDepolar").SelectedItem);
+                Assert.Equal(DateTime.Today, F<DateEdit>(f, "dtpTarih").EditValue);
+                F<DateEdit>(f, "dtpTarih").EditValue = null;
+                Click(f, "btnRaporla");
+                Assert.Equal(Bos, Sure(f));
+                F<DateEdit>(f, "dtpTarih").EditValue = DateTime.Today;
+                Click(f, "btnRaporla");
+                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+            }
+            using (var f = Open<frmMusteriRiskRaporu>("DorlariaDB_V16_DEMO2022"))
+            {
+                Assert.Equal("TUMU", F<ComboBoxEdit>(f, "cmbPlasiyerler").SelectedItem);
+                Click(f, "btnRaporla");
+                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+                Assert.Null(F<GridControl>(f, "gridControl1").DataSource);
+            }
+            using (var f = Open<frmSatisIadeRaporu>("DorlariaDB_V16_DEMO2022"))
+            {
+                Assert.Equal(new DateTime(DateTime.Today.Year, 1, 1), F<DateEdit>(f, "dtpBaslangicTarihi").EditValue);
+                F<DateEdit>(f, "dtpBaslangicTarihi").EditValue = null;
+                Click(f, "btnRaporla");
+                Assert.Equal(Bos, Sure(f));
+                F<DateEdit>(f, "dtpBaslangicTarihi").EditValue = new DateTime(2026, 2, 1);
+                Click(f, "btnRaporla");
+                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+            }
+        }
+
+        // F10 lookups: the purchase report limits the customer lookup to accounts starting 320 for
+        // that one lookup; the chosen code goes into the caller's box.
+        [Fact]
+        public void F10_lookups_filter_and_chosen_code()
+        {
+            string Pick(Form caller, string box, string code)
+            {
+                string sorgu = null;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form o in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!(o is frmRehber r)) continue;
+                        timer.Stop();
+                        sorgu = (string)typeof(frmRehber).GetField("sorgu", Any).GetValue(r);
+                        var t = new DataTable();
+                        t.Columns.Add("Kodu"); t.Columns.Add("Unvan"); t.Columns.Add("StokAdi");
+                        t.Rows.Add(code, "Ad", "Ad");
+                        ((GridControl)typeof(frmRehber).GetField("gridControl1", Any).GetValue(r)).DataSource = t;
+                        ((Button)typeof(frmRehber).GetField("btnSec", Any).GetValue(r)).PerformClick();
+                        return;
+                    }
+                };
+                timer.Start();
+                caller.GetType().GetMethod(box + "_KeyDown", Any).Invoke(caller, new object[] { null, new KeyEventArgs(Keys.F10) });
+                Assert.Equal(code, F<Control>(caller, box).Text);
+                return sorgu;
+            }
+            using (var s = Open<frmSatinAlmaRaporu>("DorlariaDB_V16_DEMO2022"))
+            using (var t = Open<frmTahsilatRaporu>("DorlariaDB_V16_SAMPLE2022"))
+            using (var d = Open<frmStokDevirHizi>("DorlariaDB_V16_DEMO2022"))
+            {
+                Assert.Contains("FROM dbo.view_Musteri WHERE (Kodu LIKE @Ara OR Unvan LIKE @Ara) AND Kodu LIKE N'320%'", Pick(s, "txtMusteri", "320.01"));
+                Assert.DoesNotContain("320", Pick(t, "txtMusteri", "120.001"));
+                Assert.Contains("FROM dbo.view_Stok WHERE (Kodu LIKE @Ara OR StokAdi LIKE @Ara)", Pick(d, "txtStokKodu", "S001"));
+            }
+        }
+    }
+}
