@@ -24,6 +24,7 @@ namespace DevExpress.ExpressApp.Win
         readonly WinApplication application;
         readonly Window window;
         readonly List<Action> refreshers = new List<Action>();
+        bool modified;
         public readonly TableLayoutPanel Editors = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(8) };
         public readonly ToolStrip Toolbar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
 
@@ -33,7 +34,7 @@ namespace DevExpress.ExpressApp.Win
             this.window = window;
             var view = (DetailView)window.View;
             Text = view.Caption;
-            Size = new Size(1000, 640);
+            Size = isPopup ? new Size(820, 480) : new Size(1000, 640);
             StartPosition = FormStartPosition.CenterParent;
             Editors.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 170));
             Editors.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
@@ -45,7 +46,6 @@ namespace DevExpress.ExpressApp.Win
             }
             Controls.Add(Editors);
             Controls.Add(new Label { Text = view.Caption, Dock = DockStyle.Top, Height = 26, Font = new Font(SystemFonts.DefaultFont.FontFamily, 11, FontStyle.Bold), TextAlign = ContentAlignment.MiddleLeft });
-            Controls.Add(Toolbar);
             if (isPopup)
             {
                 var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
@@ -58,12 +58,19 @@ namespace DevExpress.ExpressApp.Win
             }
             else
             {
+                Controls.Add(Toolbar);
                 Toolbar.Items.Add("Kaydet", null, (s, e) => Save());
                 Toolbar.Items.Add("Kaydet ve Kapat", null, (s, e) => { if (Save()) Close(); });
                 Toolbar.Items.Add("Sil", null, (s, e) => Delete());
                 Toolbar.Items.Add("Kapat", null, (s, e) => Close());
+                ActionButtons.Add(Toolbar, window, application, RefreshEditors);
+                FormClosing += (s, e) =>
+                {
+                    if (!modified) return;
+                    var answer = MessageBox.Show("Değişiklikler kaydedilsin mi?", Text, MessageBoxButtons.YesNoCancel);
+                    e.Cancel = answer == DialogResult.Cancel || answer == DialogResult.Yes && !Save();
+                };
             }
-            ActionButtons.Add(Toolbar, window, application, RefreshEditors);
         }
 
         DetailView View => (DetailView)window.View;
@@ -73,6 +80,7 @@ namespace DevExpress.ExpressApp.Win
         {
             try { View.ObjectSpace.CommitChanges(); }
             catch (Exception e) { application.HandleException(e); return false; }
+            modified = false;
             RefreshEditors();
             return true;
         }
@@ -86,6 +94,7 @@ namespace DevExpress.ExpressApp.Win
                 try { View.ObjectSpace.CommitChanges(); }
                 catch (Exception e) { View.ObjectSpace.Rollback(); application.HandleException(e); return; }
             }
+            modified = false;
             Close();
         }
 
@@ -94,6 +103,7 @@ namespace DevExpress.ExpressApp.Win
         void Set(PropertyInfo p, object value)
         {
             p.SetValue(View.CurrentObject, value, null);
+            modified = true;
             RefreshEditors();
         }
 
@@ -136,12 +146,12 @@ namespace DevExpress.ExpressApp.Win
                 var format = CaptionHelper.GetModelDefault(view.ObjectType, p.Name, "EditMask");
                 var box = new TextBox { Width = type == typeof(string) ? 400 : 200, Text = MainForm.DisplayText(obj, p) };
                 if (type == typeof(string) && p.GetCustomAttribute<SizeAttribute>(true)?.Size == SizeAttribute.Unlimited)
-                { box.Multiline = true; box.Height = 200; box.ScrollBars = ScrollBars.Vertical; }
+                { box.Multiline = true; box.Width = 700; box.Height = 300; box.ScrollBars = ScrollBars.Vertical; }
                 box.TextChanged += (s, e) =>
                 {
                     bool ok = TryParse(box.Text, type, format, nullable, out var value);
                     box.BackColor = ok ? SystemColors.Window : Color.MistyRose;
-                    if (ok) p.SetValue(obj, value, null);
+                    if (ok) { p.SetValue(obj, value, null); modified = true; }
                 };
                 box.Leave += (s, e) => RefreshEditors();
                 editor = box;

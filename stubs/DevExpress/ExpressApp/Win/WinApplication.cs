@@ -34,7 +34,7 @@ namespace DevExpress.ExpressApp.Win
         public override bool ShowPopupWindow(Window popupWindow)
         {
             using (var form = new DetailForm(this, popupWindow, true))
-                return form.ShowDialog(MainForm) == DialogResult.OK;
+                return form.ShowDialog(Form.ActiveForm ?? MainForm) == DialogResult.OK;
         }
 
         public void HandleException(Exception e)
