@@ -16,14 +16,15 @@ namespace JalmeFen.Module
     internal static class RaporPenceresi
     {
         /// <summary>
-        /// Puts <paramref name="ilkOge"/> (when given) first and selects item 0, then adds one item
-        /// per row, its columns joined with ';' (e.g. "Kodu;Unvan"). Without a server the list
-        /// keeps only the first item.
+        /// Puts <paramref name="ilkOge"/> first and selects it, then adds one item per row, its
+        /// columns joined with ';' (e.g. "Kodu;Unvan"). Without a server the list keeps only the
+        /// first item.
         /// </summary>
         public static void Doldur(ComboBoxEdit cmb, string connectionString, string sql, string ilkOge)
         {
             cmb.Properties.Items.Clear();
-            if (ilkOge != null) { cmb.Properties.Items.Add(ilkOge); cmb.SelectedIndex = 0; }
+            cmb.Properties.Items.Add(ilkOge);
+            cmb.SelectedIndex = 0;
             SqlConnection baglanti = new SqlConnection(connectionString);
             try
             {
@@ -36,7 +37,6 @@ namespace JalmeFen.Module
                     cmb.Properties.Items.Add(string.Join(";", alanlar));
                 }
                 okuyucu.Close();
-                if (cmb.SelectedIndex < 0 && cmb.Properties.Items.Count > 0) cmb.SelectedIndex = 0;
             }
             catch (System.Exception)
             {

@@ -18,18 +18,6 @@ namespace JalmeFen.Module
             progressPanel1.Description = description;
         }
 
-        public override void SetCaption(string caption)
-        {
-            base.SetCaption(caption);
-            progressPanel1.Caption = caption;
-        }
-
-        public override void SetDescription(string description)
-        {
-            base.SetDescription(description);
-            progressPanel1.Description = description;
-        }
-
         private DevExpress.XtraWaitForm.ProgressPanel progressPanel1;
 
         private void InitializeComponent()

@@ -2,11 +2,6 @@ namespace JalmeFen.Module
 {
     partial class frmSatisIadeRaporu
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()

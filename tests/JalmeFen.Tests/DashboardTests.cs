@@ -51,7 +51,8 @@ namespace JalmeFen.Tests
         }
 
         // J12: the viewer in a dashboard's detail view gets the controller's defaults (unknown names
-        // untouched) and "Program Connection" from the config file; other connections stay unset.
+        // untouched) and "Program Connection" from the config file; other connections stay unset. The
+        // designer gets the custom "Program Connection", custom SQL and undock on close.
         [Fact]
         public void J12_viewer_sets_parameter_defaults_and_program_connection()
         {
@@ -61,7 +62,8 @@ namespace JalmeFen.Tests
             var d = AddDashboard(app, "Satış");
             var os = app.CreateObjectSpace();
             var view = app.CreateDetailView(os, os.GetObject(d));
-            app.CreateWindow(false).SetView(view);
+            var window = app.CreateWindow(false);
+            window.SetView(view);
             var item = (WinDashboardViewerViewItem)view.FindItem("DashboardViewer");
             item.CreateControl();
             item.Viewer.ReloadData();
@@ -75,6 +77,11 @@ namespace JalmeFen.Tests
             Assert.Contains("Program Connection: " + Sql + "\n", text);
             Assert.Contains("Diger: (no connection parameters)", text);
             Assert.Contains("Print dashboard items: allowed", text);
+
+            var designer = window.GetController<WinShowDashboardDesignerController>().DashboardDesignerManager.CreateDesigner(d).Text;
+            Assert.Contains("Custom SQL: allowed\nOn close: Undock\n", designer);
+            Assert.Contains("Custom data connections:\n  Program Connection: " + Sql + "\n", designer);
+            Assert.Contains("Data connections:\n  Program Connection: " + Sql + "\n  Diger: (no connection parameters)", designer);
         }
 
         // J12: "Import Dashboard Design" shows the current content; OK with text writes and saves it,

@@ -74,7 +74,7 @@ namespace JalmeFen.Tests
             var h = os.CreateObject<PlasiyerHedefleri>();
             h.Aciklama = " ";
             var e = Assert.Throws<ValidationException>(() => os.CommitChanges());
-            Assert.Equal(new[] { "Açıklama", "Plasiyer", "Baslangıç Tarihi", "Bitiş Tarihi" }, e.Messages.Select(m => m.Split('"')[1]));
+            Assert.Equal(new[] { "Açıklama", "Plasiyer", "Baslangıç Tarihi", "Bitiş Tarihi" }, e.Message.Split('"').Where((m, i) => i % 2 == 1));
             Assert.Empty(Start().CreateObjectSpace().GetObjects<PlasiyerHedefleri>());
 
             var p = os.CreateObject<Plasiyer>(); p.Kodu = "P1";
@@ -108,7 +108,7 @@ namespace JalmeFen.Tests
         public void J13_user_model_differences_are_kept_under_Win_and_Web()
         {
             var app = Start("user1");
-            Assert.Equal("Win", ((ModelDifferenceDbStore)app.UserModelDifferenceStore).ContextId);
+            Assert.Equal("Win", app.UserModelDifferenceStore.ContextId);
             app.UserModelDifferences["MainForm.Width"] = "900";
             app.SaveModelChanges();
 
@@ -120,7 +120,7 @@ namespace JalmeFen.Tests
             var web = new DevExpress.ExpressApp.Web.WebApplication { ConnectionString = "XmlDataSet=" + file };
             web.Modules.Add(new JalmeFen.Module.Web.JalmeFenAspNetModule());
             web.Logon("user1");
-            Assert.Equal("Web", ((ModelDifferenceDbStore)web.UserModelDifferenceStore).ContextId);
+            Assert.Equal("Web", web.UserModelDifferenceStore.ContextId);
             Assert.Empty(web.UserModelDifferences);
         }
 

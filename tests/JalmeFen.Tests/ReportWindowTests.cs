@@ -132,10 +132,11 @@ namespace JalmeFen.Tests
                 foreach (var c in new[] { "Oid", "MusteriKodu", "Unvan", "FaturaNumarasi", "Not1", "Not2" }) t.Columns.Add(c);
                 t.Columns.Add("FaturaVadesi", typeof(DateTime));
                 t.Rows.Add(Guid.NewGuid().ToString(), "120.001", "Ali Veli", "A-1042", "", "", new DateTime(2026, 5, 1));
-                F<GridControl>(f, "gridControl1").DataSource = t;
-                var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1");
-                view.SetRowCellValue(0, F<DevExpress.XtraGrid.Columns.GridColumn>(f, "gridColumnNot1"), "Ayın 5'inde arayın");
-                Assert.Equal("Ayın 5'inde arayın", view.GetRowCellValue(0, "Not1"));
+                var grid = F<GridControl>(f, "gridControl1");
+                grid.DataSource = t;
+                var cells = grid.Controls.OfType<DataGridView>().Single();
+                cells.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "Not1").Value = "Ayın 5'inde arayın";
+                Assert.Equal("Ayın 5'inde arayın", F<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1").GetRowCellValue(0, "Not1"));
             }
         }
 

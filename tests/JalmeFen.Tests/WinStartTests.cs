@@ -1,5 +1,5 @@
 using System.Linq;
-using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Utils;
 using JalmeFen.Module;
 using JalmeFen.Module.BusinessObjects.Definitions;
 using JalmeFen.Module.BusinessObjects.Listeler;
@@ -21,7 +21,7 @@ namespace JalmeFen.Tests
             Assert.Contains(app.Modules, m => m is JalmeFenWindowsFormsModule);
             Assert.Contains(app.Modules, m => m is JalmeFenModule);
 
-            var groups = app.GetNavigationGroups().ToDictionary(g => g.Caption, g => g.Types.Select(NavigationGroup.GetCaption).OrderBy(c => c, System.StringComparer.Ordinal).ToArray());
+            var groups = app.GetNavigationGroups().ToDictionary(g => g.Caption, g => g.Types.Select(CaptionHelper.GetClassCaption).OrderBy(c => c, System.StringComparer.Ordinal).ToArray());
             Assert.Equal(new[] { "Musteri Anlasmalari", "Musteri Taahutleri", "Müşteri Puan Takip" }, groups["Müşteri"]);
             Assert.Equal(new[] { "Depolar", "GÜnler", "Markalar", "Müşterilerimiz", "Parametreler", "Plasiyer Hedefleri", "Plasiyerler", "Stoklar" }, groups["Tanımlar"]);
             Assert.Equal(new[] { "Müşteri Bakiye Raporu" }, groups["Listeler"]);

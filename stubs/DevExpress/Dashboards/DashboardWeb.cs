@@ -12,8 +12,7 @@ namespace DevExpress.DashboardWeb
 {
     public class DashboardLoadingWebEventArgs : EventArgs
     {
-        public DashboardLoadingWebEventArgs(string dashboardId, XDocument dashboardXml) { DashboardId = dashboardId; DashboardXml = dashboardXml; }
-        public string DashboardId { get; }
+        public DashboardLoadingWebEventArgs(XDocument dashboardXml) { DashboardXml = dashboardXml; }
         public XDocument DashboardXml { get; set; }
     }
 
@@ -37,10 +36,10 @@ namespace DevExpress.DashboardWeb
         public void SetConnectionStringsProvider(IDataSourceWizardConnectionStringsProvider provider) { connectionStringsProvider = provider; }
 
         /// <summary>What the browser would show for the dashboard kept as <paramref name="content"/>.</summary>
-        public string OpenDashboard(string dashboardId, string content)
+        public string OpenDashboard(string content)
         {
             Dashboard dashboard = Dashboard.FromContent(content);
-            DashboardLoadingWebEventArgs loading = new DashboardLoadingWebEventArgs(dashboardId, dashboard.SaveToXDocument());
+            DashboardLoadingWebEventArgs loading = new DashboardLoadingWebEventArgs(dashboard.SaveToXDocument());
             DashboardLoading?.Invoke(this, loading);
             dashboard.LoadFromXDocument(loading.DashboardXml);
             string offered = connectionStringsProvider == null ? "" : string.Join(", ", connectionStringsProvider.GetConnectionDescriptions().Select(d => d.Key + " = "

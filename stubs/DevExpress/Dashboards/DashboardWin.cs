@@ -31,12 +31,8 @@ namespace DevExpress.DashboardWin
 
         public void ReloadData()
         {
-            if (DashboardSource != null) LoadDashboard(DashboardSource());
-        }
-
-        public void LoadDashboard(string content)
-        {
-            Text = DashboardText.Open(this, Dashboard.FromContent(content), null, ConfigureDataConnection, CustomParameters, null,
+            if (DashboardSource == null) return;
+            Text = DashboardText.Open(this, Dashboard.FromContent(DashboardSource()), null, ConfigureDataConnection, CustomParameters, null,
                 "Print dashboard items: " + (AllowPrintDashboardItems ? "allowed" : "not allowed"));
         }
     }

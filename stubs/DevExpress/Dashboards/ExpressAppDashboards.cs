@@ -81,7 +81,7 @@ namespace DevExpress.ExpressApp.Dashboards.Win
     {
         readonly IDashboardData dashboard;
 
-        public WinDashboardViewerViewItem(DetailView view) : base(view.ObjectType, "DashboardViewer")
+        public WinDashboardViewerViewItem(DetailView view) : base("DashboardViewer")
         {
             dashboard = (IDashboardData)view.CurrentObject;
             if (dashboard is INotifyPropertyChanged changing)
@@ -165,13 +165,13 @@ namespace DevExpress.ExpressApp.Dashboards.Web
     {
         readonly IDashboardData dashboard;
 
-        public WebDashboardViewerViewItem(DetailView view) : base(view.ObjectType, "DashboardViewer") { dashboard = (IDashboardData)view.CurrentObject; }
+        public WebDashboardViewerViewItem(DetailView view) : base("DashboardViewer") { dashboard = (IDashboardData)view.CurrentObject; }
 
         public ASPxDashboard DashboardControl => Control as ASPxDashboard;
 
         protected override object CreateControlCore() => new ASPxDashboard();
 
-        public override string RenderText() => DashboardControl?.OpenDashboard(dashboard.Title, dashboard.Content);
+        public override string RenderText() => DashboardControl?.OpenDashboard(dashboard.Content);
     }
 
     /// <summary>The web dashboard's actions controller; its actions (designer, export) are the browser's and are not rebuilt.</summary>

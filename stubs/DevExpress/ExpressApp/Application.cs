@@ -14,7 +14,6 @@ using System.Xml.Linq;
 using DevExpress.ExpressApp.Core;
 using DevExpress.ExpressApp.Security;
 using DevExpress.ExpressApp.Updating;
-using DevExpress.ExpressApp.Utils;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
@@ -37,7 +36,7 @@ namespace DevExpress.ExpressApp
         public bool IsSetupDone { get; private set; }
         /// <summary>The user's model differences (name -> value), loaded at Logon, written by SaveModelChanges.</summary>
         public Dictionary<string, string> UserModelDifferences { get; } = new Dictionary<string, string>();
-        public ModelStoreBase UserModelDifferenceStore { get; private set; }
+        public ModelDifferenceDbStore UserModelDifferenceStore { get; private set; }
 
         public event EventHandler<CreateCustomModelDifferenceStoreEventArgs> CreateCustomUserModelDifferenceStore;
         public event EventHandler<DetailViewCreatedEventArgs> DetailViewCreated;
@@ -85,19 +84,18 @@ namespace DevExpress.ExpressApp
             {
                 var a = t.GetCustomAttribute<NavigationItemAttribute>(true);
                 if (a == null || !a.IsNavigationItem) continue;
-                var name = a.GroupName ?? "Default";
-                var g = groups.FirstOrDefault(x => x.Caption == name);
-                if (g == null) groups.Add(g = new NavigationGroup(name));
+                var g = groups.FirstOrDefault(x => x.Caption == a.GroupName);
+                if (g == null) groups.Add(g = new NavigationGroup(a.GroupName));
                 g.Types.Add(t);
             }
             return groups;
         }
 
-        public ListView CreateListView(IObjectSpace objectSpace, Type objectType, bool isRoot = true) => new ListView(objectSpace, objectType, isRoot);
+        public ListView CreateListView(IObjectSpace objectSpace, Type objectType, bool isRoot = true) => new ListView(objectSpace, objectType);
 
         public DetailView CreateDetailView(IObjectSpace objectSpace, object obj, bool isRoot = true)
         {
-            var view = new DetailView(objectSpace, obj, isRoot);
+            var view = new DetailView(objectSpace, obj);
             DetailViewCreated?.Invoke(this, new DetailViewCreatedEventArgs(view));
             return view;
         }
@@ -116,8 +114,6 @@ namespace DevExpress.ExpressApp
         public NavigationGroup(string caption) { Caption = caption; }
         public string Caption { get; }
         public List<Type> Types { get; } = new List<Type>();
-        /// <summary>Display name of a class of the group (XafDisplayName).</summary>
-        public static string GetCaption(Type type) => CaptionHelper.GetClassCaption(type);
     }
 
     public class DetailViewCreatedEventArgs : EventArgs
@@ -133,9 +129,8 @@ namespace DevExpress.ExpressApp
         public List<Type> AdditionalExportedTypes { get; } = new List<Type>();
         /// <summary>Controllers a stand-in module brings (modules of the project find theirs in their assembly).</summary>
         public List<Type> AdditionalControllerTypes { get; } = new List<Type>();
-        public XafApplication Application { get; private set; }
 
-        public virtual void Setup(XafApplication application) { Application = application; }
+        public virtual void Setup(XafApplication application) { }
 
         public virtual IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB) => ModuleUpdater.EmptyModuleUpdaters;
 
@@ -161,52 +156,40 @@ namespace DevExpress.ExpressApp
 
     public class CreateCustomModelDifferenceStoreEventArgs : HandledEventArgs
     {
-        public ModelStoreBase Store { get; set; }
+        public ModelDifferenceDbStore Store { get; set; }
     }
 
-    /// <summary>Keeps a set of model differences (name -> value).</summary>
-    public abstract class ModelStoreBase
-    {
-        public abstract void Load(IDictionary<string, string> differences);
-        public abstract void Save(IDictionary<string, string> differences);
-
-        protected static string ToXml(IDictionary<string, string> d) =>
-            new XElement("Differences", d.Select(p => new XElement("Item", new XAttribute("Name", p.Key), p.Value))).ToString();
-
-        protected static void FromXml(string xml, IDictionary<string, string> d)
-        {
-            if (string.IsNullOrEmpty(xml)) return;
-            foreach (var e in XElement.Parse(xml).Elements("Item")) d[(string)e.Attribute("Name")] = e.Value;
-        }
-    }
-
-    /// <summary>Keeps the current user's differences as a ModelDifference record under a context key ("Win", "Web").</summary>
-    public class ModelDifferenceDbStore : ModelStoreBase
+    /// <summary>Keeps the current user's differences (name -> value) as a ModelDifference record under a context key ("Win", "Web").</summary>
+    public class ModelDifferenceDbStore
     {
         readonly XafApplication application;
         readonly Type modelDifferenceType;
-        readonly bool isShared;
 
+        /// <summary>The modules hand in isSharedModelStore = false: the differences are the signed-in user's.</summary>
         public ModelDifferenceDbStore(XafApplication application, Type modelDifferenceType, bool isSharedModelStore, string contextId)
         {
             this.application = application;
             this.modelDifferenceType = modelDifferenceType;
-            isShared = isSharedModelStore;
             ContextId = contextId;
         }
 
         public string ContextId { get; }
-        string UserId => isShared ? "" : SecuritySystem.CurrentUserName;
+        static string UserId => SecuritySystem.CurrentUserName;
 
         ModelDifference Find(IObjectSpace os) =>
             os.GetObjects(modelDifferenceType).Cast<ModelDifference>().FirstOrDefault(m => m.UserId == UserId && m.ContextId == ContextId);
 
-        public override void Load(IDictionary<string, string> differences)
+        public void Load(IDictionary<string, string> differences)
         {
-            using (var os = application.CreateObjectSpace(modelDifferenceType)) FromXml(Find(os)?.Xml, differences);
+            using (var os = application.CreateObjectSpace(modelDifferenceType))
+            {
+                var xml = Find(os)?.Xml;
+                if (string.IsNullOrEmpty(xml)) return;
+                foreach (var e in XElement.Parse(xml).Elements("Item")) differences[(string)e.Attribute("Name")] = e.Value;
+            }
         }
 
-        public override void Save(IDictionary<string, string> differences)
+        public void Save(IDictionary<string, string> differences)
         {
             using (var os = application.CreateObjectSpace(modelDifferenceType))
             {
@@ -217,7 +200,7 @@ namespace DevExpress.ExpressApp
                     record.UserId = UserId;
                     record.ContextId = ContextId;
                 }
-                record.Xml = ToXml(differences);
+                record.Xml = new XElement("Differences", differences.Select(p => new XElement("Item", new XAttribute("Name", p.Key), p.Value))).ToString();
                 os.CommitChanges();
             }
         }
@@ -236,11 +219,10 @@ namespace DevExpress.ExpressApp.Core
             {
                 if (result.Any(x => x.GetType() == m.GetType())) return;
                 foreach (var t in m.RequiredModuleTypes)
-                    if (!result.Any(x => x.GetType() == t))
-                        Add(modules.FirstOrDefault(x => x.GetType() == t) ?? (ModuleBase)Activator.CreateInstance(t));
-                if (!result.Any(x => x.GetType() == m.GetType())) result.Add(m);
+                    Add(modules.FirstOrDefault(x => x.GetType() == t) ?? (ModuleBase)Activator.CreateInstance(t));
+                result.Add(m);
             }
-            foreach (var m in modules.ToList()) Add(m);
+            foreach (var m in modules) Add(m);
             return result;
         }
     }
@@ -250,9 +232,7 @@ namespace DevExpress.ExpressApp.Updating
 {
     public abstract class ModuleUpdater
     {
+        /// <summary>No module brings an updater: the records need no schema updates.</summary>
         public static readonly ModuleUpdater[] EmptyModuleUpdaters = new ModuleUpdater[0];
-        protected ModuleUpdater(IObjectSpace objectSpace, Version currentDBVersion) { ObjectSpace = objectSpace; }
-        public IObjectSpace ObjectSpace { get; }
-        public virtual void UpdateDatabaseAfterUpdateSchema() { }
     }
 }

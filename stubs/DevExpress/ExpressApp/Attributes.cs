@@ -1,7 +1,7 @@
 // Stand-in for XAF's type-info attributes and caption helpers (DevExpress.ExpressApp.DC, .Model,
 // .ConditionalAppearance, .Utils). Here: display names of classes, members and enum values, the default
-// property, model defaults (DisplayFormat/EditMask), conditional appearance rules, and CaptionHelper
-// that reads them for the views and validation messages.
+// property, model defaults (DisplayFormat/EditMask), and CaptionHelper that reads them for the views and
+// validation messages. Conditional appearance rules are carried by the business classes but not applied.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -41,12 +41,11 @@ namespace DevExpress.ExpressApp.Model
 
 namespace DevExpress.ExpressApp.ConditionalAppearance
 {
-    /// <summary>Colours the target items when Criteria holds for the object (see CriteriaOperator).</summary>
+    /// <summary>A conditional appearance rule; nothing here applies it (its Criteria is not evaluated).</summary>
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Property, AllowMultiple = true)]
     public sealed class AppearanceAttribute : Attribute
     {
-        public AppearanceAttribute(string id) { Id = id; }
-        public string Id { get; }
+        public AppearanceAttribute(string id) { }
         public string AppearanceItemType { get; set; }
         public string TargetItems { get; set; }
         public string BackColor { get; set; }

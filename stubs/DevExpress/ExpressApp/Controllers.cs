@@ -4,7 +4,6 @@
 // actions: SimpleAction raises Execute; PopupWindowShowAction asks for the popup view
 // (CustomizePopupWindowParams), shows it through XafApplication.ShowPopupWindow and raises Execute when accepted.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.Persistent.Base;
@@ -13,7 +12,6 @@ namespace DevExpress.ExpressApp
 {
     public partial class Controller : Component
     {
-        public string Id => GetType().FullName;
         public XafApplication Application { get; private set; }
         public Frame Frame { get; private set; }
         public List<ActionBase> Actions { get; } = new List<ActionBase>();
@@ -77,87 +75,66 @@ namespace DevExpress.ExpressApp
         public Window Window => Frame as Window;
     }
 
-    public enum SelectionDependencyType { Independent, RequireSingleObject, RequireMultipleObjects }
+    public enum SelectionDependencyType { Independent, RequireSingleObject }
 
     public abstract partial class ActionBase
     {
-        protected ActionBase(Controller owner, string id, PredefinedCategory category) : this(owner, id, category.ToString()) { }
-
-        protected ActionBase(Controller owner, string id, string category)
+        protected ActionBase(Controller owner, string id, PredefinedCategory category)
         {
-            Controller = owner; Id = id; Caption = id; Category = category;
-            owner?.Actions.Add(this);
+            Controller = owner; Id = id; Caption = id;
+            owner.Actions.Add(this);
         }
 
         public string Id { get; }
         public string Caption { get; set; }
-        public string Category { get; set; }
         public string ImageName { get; set; }
-        public string ToolTip { get; set; }
         public Controller Controller { get; }
         public SelectionDependencyType SelectionDependencyType { get; set; }
-        public bool Active => Controller == null || Controller.Active;
-        public View View => (Controller as ViewController)?.View ?? Controller?.Frame?.View;
-        public IList SelectedObjects => View?.SelectedObjects ?? new object[0];
+        public View View => (Controller as ViewController)?.View ?? Controller.Frame?.View;
 
-        /// <summary>False when the selection does not meet SelectionDependencyType.</summary>
-        public bool Enabled =>
-            SelectionDependencyType == SelectionDependencyType.Independent
-            || (SelectionDependencyType == SelectionDependencyType.RequireSingleObject ? SelectedObjects.Count == 1 : SelectedObjects.Count > 0);
+        /// <summary>False when the action needs a single selected object and the view does not have one.</summary>
+        public bool Enabled => SelectionDependencyType == SelectionDependencyType.Independent || View?.SelectedObjects.Count == 1;
 
         /// <summary>Runs the action as a click on its button does.</summary>
         public abstract void DoExecute();
-    }
-
-    public class ActionBaseEventArgs : EventArgs
-    {
-        public ActionBaseEventArgs(ActionBase action) { Action = action; }
-        public ActionBase Action { get; }
     }
 }
 
 namespace DevExpress.ExpressApp.Actions
 {
-    public class SimpleActionExecuteEventArgs : ActionBaseEventArgs
+    public class SimpleActionExecuteEventArgs : EventArgs
     {
-        public SimpleActionExecuteEventArgs(ActionBase action, object currentObject, IList selectedObjects) : base(action) { CurrentObject = currentObject; SelectedObjects = selectedObjects; }
+        public SimpleActionExecuteEventArgs(object currentObject) { CurrentObject = currentObject; }
         public object CurrentObject { get; }
-        public IList SelectedObjects { get; }
     }
 
     public partial class SimpleAction : ActionBase
     {
         public SimpleAction(Controller owner, string id, PredefinedCategory category) : base(owner, id, category) { }
-        public SimpleAction(Controller owner, string id, string category) : base(owner, id, category) { }
 
         public event EventHandler<SimpleActionExecuteEventArgs> Execute;
 
         public override void DoExecute()
         {
-            Execute?.Invoke(this, new SimpleActionExecuteEventArgs(this, View?.CurrentObject, SelectedObjects));
+            Execute?.Invoke(this, new SimpleActionExecuteEventArgs(View?.CurrentObject));
         }
     }
 
-    public class CustomizePopupWindowParamsEventArgs : ActionBaseEventArgs
+    public class CustomizePopupWindowParamsEventArgs : EventArgs
     {
-        public CustomizePopupWindowParamsEventArgs(ActionBase action, XafApplication application) : base(action) { Application = application; }
-        public XafApplication Application { get; }
         /// <summary>The view the popup shows; the handler sets it.</summary>
         public View View { get; set; }
     }
 
-    public class PopupWindowShowActionExecuteEventArgs : SimpleActionExecuteEventArgs
+    public class PopupWindowShowActionExecuteEventArgs : EventArgs
     {
-        public PopupWindowShowActionExecuteEventArgs(ActionBase action, Window popupWindow)
-            : base(action, action.View?.CurrentObject, action.SelectedObjects) { PopupWindow = popupWindow; }
-        public Window PopupWindow { get; }
-        public object PopupWindowViewCurrentObject => PopupWindow.View?.CurrentObject;
+        public PopupWindowShowActionExecuteEventArgs(Window popupWindow) { PopupWindowViewCurrentObject = popupWindow.View?.CurrentObject; }
+        public object PopupWindowViewCurrentObject { get; }
     }
 
     public partial class PopupWindowShowAction : ActionBase
     {
         public PopupWindowShowAction(Controller owner, string id, PredefinedCategory category) : base(owner, id, category) { }
-        public PopupWindowShowAction(Controller owner, string id, string category) : base(owner, id, category) { }
 
         public event EventHandler<CustomizePopupWindowParamsEventArgs> CustomizePopupWindowParams;
         public event EventHandler<PopupWindowShowActionExecuteEventArgs> Execute;
@@ -165,13 +142,13 @@ namespace DevExpress.ExpressApp.Actions
         public override void DoExecute()
         {
             var application = Controller.Application;
-            var p = new CustomizePopupWindowParamsEventArgs(this, application);
+            var p = new CustomizePopupWindowParamsEventArgs();
             CustomizePopupWindowParams?.Invoke(this, p);
             if (p.View == null) return;
             var window = application.CreateWindow(false);
             window.SetView(p.View);
             if (application.ShowPopupWindow(window))
-                Execute?.Invoke(this, new PopupWindowShowActionExecuteEventArgs(this, window));
+                Execute?.Invoke(this, new PopupWindowShowActionExecuteEventArgs(window));
             window.Dispose();
         }
     }

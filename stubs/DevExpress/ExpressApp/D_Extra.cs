@@ -21,17 +21,15 @@ namespace DevExpress.ExpressApp
     public class UserFriendlyException : Exception
     {
         public UserFriendlyException(string message) : base(message) { }
-        public UserFriendlyException(string message, Exception innerException) : base(message, innerException) { }
     }
 }
 
 namespace DevExpress.ExpressApp.Actions
 {
-    /// <summary>An error raised while an action executed; it carries the action and the error's message.</summary>
+    /// <summary>An error raised while an action executed; it carries the error's message.</summary>
     public class ActionExecutionException : Exception
     {
-        public ActionExecutionException(ActionBase action, Exception innerException) : base(innerException.Message, innerException) { Action = action; }
-        public ActionBase Action { get; }
+        public ActionExecutionException(ActionBase action, Exception innerException) : base(innerException.Message, innerException) { }
     }
 }
 

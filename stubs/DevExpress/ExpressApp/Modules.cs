@@ -15,30 +15,22 @@ namespace DevExpress.ExpressApp.SystemModule
     }
 }
 
-namespace DevExpress.ExpressApp.Chart
-{
-    public class ChartModule : ModuleBase { }
-}
 namespace DevExpress.ExpressApp.Chart.Win
 {
-    public sealed class ChartWindowsFormsModule : ModuleBase { public ChartWindowsFormsModule() { RequiredModuleTypes.Add(typeof(ChartModule)); } }
+    public sealed class ChartWindowsFormsModule : ModuleBase { }
 }
 namespace DevExpress.ExpressApp.Chart.Web
 {
-    public sealed class ChartAspNetModule : ModuleBase { public ChartAspNetModule() { RequiredModuleTypes.Add(typeof(ChartModule)); } }
+    public sealed class ChartAspNetModule : ModuleBase { }
 }
 
-namespace DevExpress.ExpressApp.FileAttachments
-{
-    public class FileAttachmentsModule : ModuleBase { public FileAttachmentsModule() { AdditionalExportedTypes.Add(typeof(FileData)); } }
-}
 namespace DevExpress.ExpressApp.FileAttachments.Win
 {
-    public sealed class FileAttachmentsWindowsFormsModule : ModuleBase { public FileAttachmentsWindowsFormsModule() { RequiredModuleTypes.Add(typeof(FileAttachmentsModule)); } }
+    public sealed class FileAttachmentsWindowsFormsModule : ModuleBase { public FileAttachmentsWindowsFormsModule() { AdditionalExportedTypes.Add(typeof(FileData)); } }
 }
 namespace DevExpress.ExpressApp.FileAttachments.Web
 {
-    public sealed class FileAttachmentsAspNetModule : ModuleBase { public FileAttachmentsAspNetModule() { RequiredModuleTypes.Add(typeof(FileAttachmentsModule)); } }
+    public sealed class FileAttachmentsAspNetModule : ModuleBase { public FileAttachmentsAspNetModule() { AdditionalExportedTypes.Add(typeof(FileData)); } }
 }
 
 namespace DevExpress.ExpressApp.HtmlPropertyEditor.Web
@@ -46,70 +38,50 @@ namespace DevExpress.ExpressApp.HtmlPropertyEditor.Web
     public sealed class HtmlPropertyEditorAspNetModule : ModuleBase { }
 }
 
-namespace DevExpress.ExpressApp.Notifications
-{
-    public class NotificationsModule : ModuleBase { }
-}
 namespace DevExpress.ExpressApp.Notifications.Win
 {
-    public sealed class NotificationsWindowsFormsModule : ModuleBase { public NotificationsWindowsFormsModule() { RequiredModuleTypes.Add(typeof(NotificationsModule)); } }
+    public sealed class NotificationsWindowsFormsModule : ModuleBase { }
 }
 namespace DevExpress.ExpressApp.Notifications.Web
 {
-    public sealed class NotificationsAspNetModule : ModuleBase { public NotificationsAspNetModule() { RequiredModuleTypes.Add(typeof(NotificationsModule)); } }
+    public sealed class NotificationsAspNetModule : ModuleBase { }
 }
 
-namespace DevExpress.ExpressApp.ReportsV2
-{
-    public class ReportsModuleV2 : ModuleBase { }
-}
 namespace DevExpress.ExpressApp.ReportsV2.Win
 {
-    public sealed class ReportsWindowsFormsModuleV2 : ModuleBase { public ReportsWindowsFormsModuleV2() { RequiredModuleTypes.Add(typeof(ReportsModuleV2)); } }
+    public sealed class ReportsWindowsFormsModuleV2 : ModuleBase { }
 }
 namespace DevExpress.ExpressApp.ReportsV2.Web
 {
-    public sealed class ReportsAspNetModuleV2 : ModuleBase { public ReportsAspNetModuleV2() { RequiredModuleTypes.Add(typeof(ReportsModuleV2)); } }
+    public sealed class ReportsAspNetModuleV2 : ModuleBase { }
 }
 
-namespace DevExpress.ExpressApp.Scheduler
-{
-    public class SchedulerModuleBase : ModuleBase { public SchedulerModuleBase() { AdditionalExportedTypes.Add(typeof(Event)); } }
-}
 namespace DevExpress.ExpressApp.Scheduler.Win
 {
-    public sealed class SchedulerWindowsFormsModule : ModuleBase { public SchedulerWindowsFormsModule() { RequiredModuleTypes.Add(typeof(SchedulerModuleBase)); } }
+    public sealed class SchedulerWindowsFormsModule : ModuleBase { public SchedulerWindowsFormsModule() { AdditionalExportedTypes.Add(typeof(Event)); } }
 }
 namespace DevExpress.ExpressApp.Scheduler.Web
 {
-    public sealed class SchedulerAspNetModule : ModuleBase { public SchedulerAspNetModule() { RequiredModuleTypes.Add(typeof(SchedulerModuleBase)); } }
+    public sealed class SchedulerAspNetModule : ModuleBase { public SchedulerAspNetModule() { AdditionalExportedTypes.Add(typeof(Event)); } }
 }
 
-namespace DevExpress.ExpressApp.ScriptRecorder
-{
-    public class ScriptRecorderModuleBase : ModuleBase { }
-}
 namespace DevExpress.ExpressApp.ScriptRecorder.Win
 {
-    public sealed class ScriptRecorderWindowsFormsModule : ModuleBase { public ScriptRecorderWindowsFormsModule() { RequiredModuleTypes.Add(typeof(ScriptRecorderModuleBase)); } }
+    public sealed class ScriptRecorderWindowsFormsModule : ModuleBase { }
 }
 namespace DevExpress.ExpressApp.ScriptRecorder.Web
 {
-    public sealed class ScriptRecorderAspNetModule : ModuleBase { public ScriptRecorderAspNetModule() { RequiredModuleTypes.Add(typeof(ScriptRecorderModuleBase)); } }
+    public sealed class ScriptRecorderAspNetModule : ModuleBase { }
 }
 
-namespace DevExpress.ExpressApp.Validation
-{
-    /// <summary>RuleRequiredField is checked by the object space on commit (see DevExpress.Persistent.Validation.Validator).</summary>
-    public class ValidationModule : ModuleBase { }
-}
 namespace DevExpress.ExpressApp.Validation.Win
 {
-    public sealed class ValidationWindowsFormsModule : ModuleBase { public ValidationWindowsFormsModule() { RequiredModuleTypes.Add(typeof(ValidationModule)); } }
+    /// <summary>RuleRequiredField is checked by the object space on commit (see DevExpress.Persistent.Validation.Validator).</summary>
+    public sealed class ValidationWindowsFormsModule : ModuleBase { }
 }
 namespace DevExpress.ExpressApp.Validation.Web
 {
-    public sealed class ValidationAspNetModule : ModuleBase { public ValidationAspNetModule() { RequiredModuleTypes.Add(typeof(ValidationModule)); } }
+    public sealed class ValidationAspNetModule : ModuleBase { }
 }
 
 namespace DevExpress.ExpressApp.Security

@@ -1,5 +1,5 @@
 // Stand-in for XAF's object space (DevExpress.ExpressApp.IObjectSpace over XPO).
-// Here: creates, finds, lists (with criteria), deletes and commits business objects through one XPO
+// Here: creates, finds (with criteria), lists, deletes and commits business objects through one XPO
 // session over the application's XML data store; RuleRequiredField is checked on commit.
 using System;
 using System.Collections;
@@ -15,8 +15,8 @@ namespace DevExpress.ExpressApp
     {
         T CreateObject<T>();
         object CreateObject(Type type);
-        IList<T> GetObjects<T>(CriteriaOperator criteria = null);
-        IList GetObjects(Type type, CriteriaOperator criteria = null);
+        IList<T> GetObjects<T>();
+        IList GetObjects(Type type);
         T FindObject<T>(CriteriaOperator criteria, bool inTransaction = false);
         object FindObject(Type type, CriteriaOperator criteria, bool inTransaction = false);
         T GetObject<T>(T obj);
@@ -25,7 +25,6 @@ namespace DevExpress.ExpressApp
         void Delete(object obj);
         void CommitChanges();
         void Rollback();
-        void Refresh();
     }
 
     public partial class XPObjectSpace : IObjectSpace
@@ -47,10 +46,9 @@ namespace DevExpress.ExpressApp
             return obj;
         }
 
-        public IList<T> GetObjects<T>(CriteriaOperator criteria = null) => GetObjects(typeof(T), criteria).Cast<T>().ToList();
+        public IList<T> GetObjects<T>() => GetObjects(typeof(T)).Cast<T>().ToList();
 
-        public IList GetObjects(Type type, CriteriaOperator criteria = null) =>
-            Session.GetObjects(type).Where(o => CriteriaOperator.Fit(criteria, o)).ToList();
+        public IList GetObjects(Type type) => Session.GetObjects(type).ToList();
 
         public T FindObject<T>(CriteriaOperator criteria, bool inTransaction = false) => (T)FindObject(typeof(T), criteria, inTransaction);
 
@@ -91,11 +89,9 @@ namespace DevExpress.ExpressApp
             Session.CommitChanges();
         }
 
+        /// <summary>Drops unsaved changes and reloads objects changed by other spaces.</summary>
         public void Rollback() => Session.RollbackTransaction();
 
-        /// <summary>Drops unsaved changes and reloads objects changed by other spaces.</summary>
-        public void Refresh() => Session.RollbackTransaction();
-
-        public void Dispose() => Session.Dispose();
+        public void Dispose() { }
     }
 }

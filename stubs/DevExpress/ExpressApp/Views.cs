@@ -5,7 +5,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using DevExpress.Data.Filtering;
@@ -15,17 +14,15 @@ using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp
 {
-    public abstract partial class View : IDisposable
+    public abstract partial class View
     {
         object currentObject;
 
-        protected View(IObjectSpace objectSpace, string id, bool isRoot) { ObjectSpace = objectSpace; Id = id; IsRoot = isRoot; }
+        protected View(IObjectSpace objectSpace, string id) { ObjectSpace = objectSpace; Id = id; }
 
-        public string Id { get; set; }
+        public string Id { get; }
         public string Caption { get; set; }
-        public bool IsRoot { get; }
         public IObjectSpace ObjectSpace { get; }
-        public Frame Frame { get; internal set; }
         public event EventHandler SelectionChanged;
 
         public virtual object CurrentObject
@@ -37,13 +34,11 @@ namespace DevExpress.ExpressApp
         public virtual IList SelectedObjects => currentObject == null ? new object[0] : new[] { currentObject };
 
         protected void OnSelectionChanged() => SelectionChanged?.Invoke(this, EventArgs.Empty);
-
-        public virtual void Dispose() { }
     }
 
     public abstract partial class ObjectView : View
     {
-        protected ObjectView(IObjectSpace objectSpace, Type objectType, string id, bool isRoot) : base(objectSpace, id, isRoot)
+        protected ObjectView(IObjectSpace objectSpace, Type objectType, string id) : base(objectSpace, id)
         {
             ObjectType = objectType;
             Caption = CaptionHelper.GetClassCaption(objectType);
@@ -55,7 +50,6 @@ namespace DevExpress.ExpressApp
         public static IList<PropertyInfo> GetMembers(Type type) =>
             type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && p.DeclaringType.Namespace != typeof(Xpo.PersistentBase).Namespace
-                    && (p.GetCustomAttribute<BrowsableAttribute>(true)?.Browsable ?? true)
                     && (p.PropertyType == typeof(string) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType)))
                 .OrderBy(p => Depth(p.DeclaringType)).ToList();
 
@@ -69,20 +63,19 @@ namespace DevExpress.ExpressApp
         public abstract IList<PropertyInfo> VisibleMembers { get; }
     }
 
-    public partial class CompositeView : ObjectView
+    public abstract partial class CompositeView : ObjectView
     {
-        public CompositeView(IObjectSpace objectSpace, Type objectType, string id, bool isRoot) : base(objectSpace, objectType, id, isRoot) { }
+        protected CompositeView(IObjectSpace objectSpace, Type objectType, string id) : base(objectSpace, objectType, id) { }
 
         /// <summary>Extra items (e.g. a dashboard viewer) that modules add when the view is created.</summary>
         public List<ViewItem> Items { get; } = new List<ViewItem>();
         public ViewItem FindItem(string id) => Items.FirstOrDefault(i => i.Id == id);
-        public override IList<PropertyInfo> VisibleMembers => GetMembers(ObjectType);
     }
 
     public partial class DetailView : CompositeView
     {
-        public DetailView(IObjectSpace objectSpace, object obj, bool isRoot)
-            : base(objectSpace, obj.GetType(), obj.GetType().Name + "_DetailView", isRoot) { CurrentObject = obj; }
+        public DetailView(IObjectSpace objectSpace, object obj)
+            : base(objectSpace, obj.GetType(), obj.GetType().Name + "_DetailView") { CurrentObject = obj; }
 
         public override IList<PropertyInfo> VisibleMembers =>
             GetMembers(ObjectType).Where(p => p.GetCustomAttribute<VisibleInDetailViewAttribute>(true)?.Visible ?? true).ToList();
@@ -92,8 +85,8 @@ namespace DevExpress.ExpressApp
     {
         IList selected = new object[0];
 
-        public ListView(IObjectSpace objectSpace, Type objectType, bool isRoot)
-            : base(objectSpace, objectType, objectType.Name + "_ListView", isRoot) { CollectionSource = new CollectionSource(objectSpace, objectType); }
+        public ListView(IObjectSpace objectSpace, Type objectType)
+            : base(objectSpace, objectType, objectType.Name + "_ListView") { CollectionSource = new CollectionSource(objectSpace, objectType); }
 
         public CollectionSource CollectionSource { get; }
 
@@ -112,15 +105,13 @@ namespace DevExpress.ExpressApp
         }
     }
 
-    public class CriteriaDictionary : Dictionary<string, CriteriaOperator> { }
-
     public partial class CollectionSource
     {
         public CollectionSource(IObjectSpace objectSpace, Type objectType) { ObjectSpace = objectSpace; ObjectTypeInfo = objectType; }
         public IObjectSpace ObjectSpace { get; }
         public Type ObjectTypeInfo { get; }
         /// <summary>Every criteria here must hold for a listed object.</summary>
-        public CriteriaDictionary Criteria { get; } = new CriteriaDictionary();
+        public Dictionary<string, CriteriaOperator> Criteria { get; } = new Dictionary<string, CriteriaOperator>();
         /// <summary>The stored objects that fit all criteria (read anew on each call).</summary>
         public IList List => ObjectSpace.GetObjects(ObjectTypeInfo).Cast<object>().Where(o => Criteria.Values.All(c => CriteriaOperator.Fit(c, o))).ToList();
     }
@@ -129,7 +120,6 @@ namespace DevExpress.ExpressApp
     {
         public Frame(XafApplication application)
         {
-            Application = application;
             foreach (var t in application.ControllerTypes)
             {
                 var c = (Controller)Activator.CreateInstance(t);
@@ -138,10 +128,8 @@ namespace DevExpress.ExpressApp
             }
         }
 
-        public XafApplication Application { get; }
         public View View { get; private set; }
         public List<Controller> Controllers { get; } = new List<Controller>();
-        public event EventHandler ViewChanged;
 
         public T GetController<T>() where T : Controller => Controllers.OfType<T>().FirstOrDefault();
 
@@ -150,9 +138,7 @@ namespace DevExpress.ExpressApp
         {
             foreach (var c in Controllers) c.Deactivate();
             View = view;
-            if (view != null) view.Frame = this;
             foreach (var c in Controllers) c.SetViewAndActivate(view);
-            ViewChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Actions of the active controllers.</summary>
@@ -173,9 +159,8 @@ namespace DevExpress.ExpressApp.Editors
     /// <summary>An item of a detail view that owns a control, made when the view is shown.</summary>
     public abstract partial class ViewItem
     {
-        protected ViewItem(Type objectType, string id) { ObjectType = objectType; Id = id; }
+        protected ViewItem(string id) { Id = id; }
         public string Id { get; }
-        public Type ObjectType { get; }
         public object Control { get; private set; }
         public event EventHandler ControlCreated;
 

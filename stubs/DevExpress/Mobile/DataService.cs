@@ -62,7 +62,7 @@ namespace DevExpress.ExpressApp.DataService
                 HandleException(args);
                 ResponseStatusCode = (args.Exception as DataServiceException)?.StatusCode ?? 500;
                 var error = new Dictionary<string, object> { { "code", (args.Exception as DataServiceException)?.ErrorCode ?? "" }, { "message", args.Exception.Message } };
-                foreach (var a in args.InstanceAnnotations) error[a.Name] = (a.Value as ODataPrimitiveValue)?.Value;
+                foreach (var a in args.InstanceAnnotations) error[a.Name] = a.Value.Value;
                 return JsonConvert.SerializeObject(new Dictionary<string, object> { { "error", error } });
             }
         }

@@ -27,9 +27,7 @@ namespace System.Data.Services
 
 namespace Microsoft.Data.OData
 {
-    public abstract class ODataValue { }
-
-    public sealed class ODataPrimitiveValue : ODataValue
+    public sealed class ODataPrimitiveValue
     {
         public ODataPrimitiveValue(object value) { Value = value; }
         public object Value { get; }
@@ -38,8 +36,8 @@ namespace Microsoft.Data.OData
     /// <summary>A named value added to an answer (here: to an error answer).</summary>
     public sealed class ODataInstanceAnnotation
     {
-        public ODataInstanceAnnotation(string name, ODataValue value) { Name = name; Value = value; }
+        public ODataInstanceAnnotation(string name, ODataPrimitiveValue value) { Name = name; Value = value; }
         public string Name { get; }
-        public ODataValue Value { get; }
+        public ODataPrimitiveValue Value { get; }
     }
 }

@@ -1,8 +1,8 @@
 // Stand-in for XAF's mobile application host (DevExpress.ExpressApp.Mobile.MobileApplication).
 // Here: an XafApplication that answers the mobile client's requests (a business class's list view with its
 // active actions and records; an action executed in it; log-off), builds the client's application model
-// (title, data service URL, modules, navigation), and raises the events that customise the file-downloader
-// mappings and the PhoneGap config.
+// (title, data service URL, modules, navigation), and raises the event that customises the file-downloader
+// mappings.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +12,7 @@ using DevExpress.Persistent.Base.Tracing;
 
 namespace DevExpress.ExpressApp.Mobile
 {
-    public enum DeviceTypes { Unknown, Phone, Tablet, Desktop }
+    public enum DeviceTypes { Unknown }
 
     /// <summary>The application model the mobile client is built from.</summary>
     public class ClientApplicationModelRootNode
@@ -31,21 +31,13 @@ namespace DevExpress.ExpressApp.Mobile
         public Dictionary<string, string> Mappings { get; } = new Dictionary<string, string>();
     }
 
-    public class CustomizePhoneGapConfigEventArgs : EventArgs
-    {
-        public CustomizePhoneGapConfigEventArgs(XDocument config) { Config = config; }
-        public XDocument Config { get; set; }
-    }
-
     public class MobileApplication : XafApplication
     {
         IDictionary<string, object> currentRequest = new Dictionary<string, object>();
 
         /// <summary>PhoneGap plugin elements (XML) the config gets; controllers of the main window may add some.</summary>
         public List<string> AdditionalPhoneGapPlugins { get; } = new List<string>();
-        public Window MainWindow { get; private set; }
         public event EventHandler<CustomizeResourcesHandlerFileDownloaderMappingsEventArgs> CustomizeResourcesHandlerFileDownloaderMappings;
-        public event EventHandler<CustomizePhoneGapConfigEventArgs> CustomizePhoneGapConfig;
 
         public Dictionary<string, string> RaiseCustomizeResourcesHandlerFileDownloaderMappings()
         {
@@ -54,19 +46,14 @@ namespace DevExpress.ExpressApp.Mobile
             return e.Mappings;
         }
 
-        public XDocument RaiseCustomizePhoneGapConfig(XDocument config)
-        {
-            var e = new CustomizePhoneGapConfigEventArgs(config);
-            CustomizePhoneGapConfig?.Invoke(this, e);
-            return e.Config;
-        }
+        // No handler customises the PhoneGap config here, so it comes back as given.
+        public XDocument RaiseCustomizePhoneGapConfig(XDocument config) => config;
 
         /// <summary>Sets the application up and opens its main window (its window controllers activated).</summary>
         public void CreateMainWindow()
         {
             Setup();
-            MainWindow = CreateWindow(true);
-            MainWindow.SetView(null);
+            CreateWindow(true).SetView(null);
         }
 
         public ClientApplicationModelRootNode GetClientApplicationModel(string dataServiceUrl, DeviceTypes deviceType)

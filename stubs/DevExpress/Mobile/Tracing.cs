@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.Persistent.Base.Tracing (XAF's tracer).
-// Here: keeps the last entries logged (texts and errors) in memory; the mobile metadata service's Log returns them.
+// Here: keeps the last errors logged in memory; the mobile metadata service's Log returns them.
 using System;
 using System.Collections.Generic;
 
@@ -10,16 +10,14 @@ namespace DevExpress.Persistent.Base.Tracing
         const int LastEntriesCount = 100;
         static readonly Queue<string> lastEntries = new Queue<string>();
 
-        public static void LogText(string text)
+        public static void LogError(Exception exception)
         {
             lock (lastEntries)
             {
-                lastEntries.Enqueue(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + text);
+                lastEntries.Enqueue(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " Error: " + exception.GetType().Name + ": " + exception.Message);
                 while (lastEntries.Count > LastEntriesCount) lastEntries.Dequeue();
             }
         }
-
-        public static void LogError(Exception exception) => LogText("Error: " + exception.GetType().Name + ": " + exception.Message);
 
         public static string GetLastEntriesAsString()
         {

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.Persistent.Base (XAF's business-class attributes and interfaces).
-// Here: the attributes the business classes carry (navigation group, image, visibility in views,
-// file attachment, immediate post), read by the XAF stand-in's navigation and views.
+// Here: the attributes the business classes carry. Navigation group, visibility in list and detail views
+// and ExpandObjectMembers are read by the XAF stand-in's navigation and views; image, visibility in
+// dashboards, reports and lookups, file attachment and immediate post have no effect here.
 using System;
 
 namespace DevExpress.Persistent.Base
@@ -9,7 +10,6 @@ namespace DevExpress.Persistent.Base
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface)]
     public sealed class NavigationItemAttribute : Attribute
     {
-        public NavigationItemAttribute() { IsNavigationItem = true; }
         public NavigationItemAttribute(bool isNavigationItem) { IsNavigationItem = isNavigationItem; }
         public NavigationItemAttribute(string groupName) { IsNavigationItem = true; GroupName = groupName; }
         public bool IsNavigationItem { get; }
@@ -19,22 +19,19 @@ namespace DevExpress.Persistent.Base
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Enum | AttributeTargets.Field | AttributeTargets.Property)]
     public sealed class ImageNameAttribute : Attribute
     {
-        public ImageNameAttribute(string imageName) { ImageName = imageName; }
-        public string ImageName { get; }
+        public ImageNameAttribute(string imageName) { }
     }
 
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Property)]
     public sealed class VisibleInDashboardsAttribute : Attribute
     {
-        public VisibleInDashboardsAttribute(bool visible) { Visible = visible; }
-        public bool Visible { get; }
+        public VisibleInDashboardsAttribute(bool visible) { }
     }
 
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Property)]
     public sealed class VisibleInReportsAttribute : Attribute
     {
-        public VisibleInReportsAttribute(bool visible) { Visible = visible; }
-        public bool Visible { get; }
+        public VisibleInReportsAttribute(bool visible) { }
     }
 
     [AttributeUsage(AttributeTargets.Property)]
@@ -54,56 +51,43 @@ namespace DevExpress.Persistent.Base
     [AttributeUsage(AttributeTargets.Property)]
     public sealed class VisibleInLookupListViewAttribute : Attribute
     {
-        public VisibleInLookupListViewAttribute(bool visible) { Visible = visible; }
-        public bool Visible { get; }
+        public VisibleInLookupListViewAttribute(bool visible) { }
     }
 
     /// <summary>The editor posts each change at once.</summary>
     [AttributeUsage(AttributeTargets.Property)]
-    public sealed class ImmediatePostDataAttribute : Attribute
-    {
-        public ImmediatePostDataAttribute() { }
-    }
+    public sealed class ImmediatePostDataAttribute : Attribute { }
 
     /// <summary>Names the class's FileData property that holds its attached file.</summary>
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class FileAttachmentAttribute : Attribute
     {
-        public FileAttachmentAttribute(string fileDataPropertyName) { FileDataPropertyName = fileDataPropertyName; }
-        public string FileDataPropertyName { get; }
+        public FileAttachmentAttribute(string fileDataPropertyName) { }
     }
 
-    public enum ExpandObjectMembers { Always, Never }
+    public enum ExpandObjectMembers { Never }
 
+    /// <summary>The member's own members are not shown as list columns (the list view leaves the member out).</summary>
     [AttributeUsage(AttributeTargets.Property)]
     public sealed class ExpandObjectMembersAttribute : Attribute
     {
-        public ExpandObjectMembersAttribute(ExpandObjectMembers expandingMode) { ExpandingMode = expandingMode; }
-        public ExpandObjectMembers ExpandingMode { get; }
+        public ExpandObjectMembersAttribute(ExpandObjectMembers expandingMode) { }
     }
 
     /// <summary>Toolbar category of an action.</summary>
-    public enum PredefinedCategory { Unspecified, Edit, View }
+    public enum PredefinedCategory { Edit, View }
 
     /// <summary>A stored file: name and bytes.</summary>
     public interface IFileData
     {
-        string FileName { get; set; }
-        int Size { get; }
+        string FileName { get; }
         void LoadFromStream(string fileName, System.IO.Stream stream);
         void SaveToStream(System.IO.Stream stream);
-        void Clear();
     }
 }
 
 namespace DevExpress.Persistent.Base.General
 {
-    /// <summary>A scheduler event as the scheduler reads it.</summary>
-    public interface IEvent
-    {
-        string Subject { get; set; }
-        string Description { get; set; }
-        DateTime StartOn { get; set; }
-        DateTime EndOn { get; set; }
-    }
+    /// <summary>A scheduler event (no scheduler reads it here; the business classes use this namespace).</summary>
+    public interface IEvent { }
 }

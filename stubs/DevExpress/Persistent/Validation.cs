@@ -13,8 +13,6 @@ namespace DevExpress.Persistent.Validation
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = true)]
     public sealed class RuleRequiredFieldAttribute : Attribute
     {
-        public RuleRequiredFieldAttribute() { }
-
         public static bool IsEmpty(object value) =>
             value == null
             || (value is string s && s.Trim().Length == 0)
@@ -24,8 +22,7 @@ namespace DevExpress.Persistent.Validation
     public sealed class ValidationException : Exception
     {
         public ValidationException(IList<string> messages)
-            : base("Data Validation Error:" + Environment.NewLine + string.Join(Environment.NewLine, messages)) { Messages = messages; }
-        public IList<string> Messages { get; }
+            : base("Data Validation Error:" + Environment.NewLine + string.Join(Environment.NewLine, messages)) { }
     }
 
     public static class Validator

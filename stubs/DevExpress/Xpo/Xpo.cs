@@ -25,12 +25,11 @@ namespace DevExpress.Xpo
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Property | AttributeTargets.Field)]
     public sealed class PersistentAttribute : Attribute
     {
-        public PersistentAttribute() { }
         public PersistentAttribute(string mapTo) { MapTo = mapTo; }
         public string MapTo { get; }
     }
 
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Property | AttributeTargets.Field)]
+    [AttributeUsage(AttributeTargets.Class)]
     public sealed class NonPersistentAttribute : Attribute { }
 
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
@@ -60,7 +59,6 @@ namespace DevExpress.Xpo
             if (session != null && !session.IsObjectsLoading) session.RegisterNew(this);
         }
 
-        [Browsable(false), NonPersistent]
         public Session Session { get; }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -112,7 +110,6 @@ namespace DevExpress.Xpo
                 {
                     if (p.DeclaringType.Namespace == typeof(PersistentBase).Namespace) continue;
                     if (!p.CanRead || p.GetSetMethod() == null || p.GetIndexParameters().Length > 0) continue;
-                    if (p.IsDefined(typeof(NonPersistentAttribute), true)) continue;
                     var m = new XPMemberInfo(p);
                     if (m.ColumnType == null) continue;
                     members.Add(m);
@@ -143,7 +140,7 @@ namespace DevExpress.Xpo
         public PropertyInfo Property { get; }
         public string Name { get; }
         public string ColumnName { get; }
-        public Type ColumnType { get; internal set; }
+        public Type ColumnType { get; }
         /// <summary>Set for a reference to another persistent class; the column holds that object's key.</summary>
         public Type ReferenceType { get; }
         public bool IsAggregated { get; }
@@ -200,7 +197,7 @@ namespace DevExpress.Xpo
     }
 
     /// <summary>A unit of work over a store: one object per key, changes written on CommitChanges.</summary>
-    public class Session : IDisposable
+    public class Session
     {
         readonly Dictionary<Type, Dictionary<object, object>> identityMap = new Dictionary<Type, Dictionary<object, object>>();
         readonly Dictionary<object, DataRow> rows = new Dictionary<object, DataRow>();
@@ -314,8 +311,6 @@ namespace DevExpress.Xpo
             return result;
         }
 
-        public IList<object> GetObjectsToDelete() => deletedObjects.ToList();
-
         bool IsChanged(object obj, DataRow row)
         {
             foreach (var m in XPClassInfo.Get(obj.GetType()).PersistentProperties)
@@ -389,7 +384,5 @@ namespace DevExpress.Xpo
                 else if (IsChanged(pair.Key, pair.Value)) Fill(XPClassInfo.Get(pair.Key.GetType()), pair.Key, pair.Value);
             RebuildIdentityMap();
         }
-
-        public void Dispose() { }
     }
 }

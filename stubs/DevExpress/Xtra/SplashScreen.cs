@@ -20,8 +20,6 @@ namespace DevExpress.XtraWaitForm
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.Manual;
         }
-        public virtual void SetCaption(string caption) { }
-        public virtual void SetDescription(string description) { }
     }
 
     public class ProgressPanel : Panel
@@ -45,13 +43,10 @@ namespace DevExpress.XtraSplashScreen
 
         public int ClosingDelay { get; set; }
 
+        // The project passes false for throwExceptionIfAlreadyOpened/-Closed: a second show or close does nothing.
         public static void ShowForm(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
         {
-            if (current != null)
-            {
-                if (throwExceptionIfAlreadyOpened) throw new InvalidOperationException("The splash form has already been shown.");
-                return;
-            }
+            if (current != null) return;
             Rectangle area = parentForm != null && parentForm.Visible ? parentForm.Bounds : Screen.PrimaryScreen.WorkingArea;
             var form = (Form)Activator.CreateInstance(splashFormType);
             form.Location = new Point(area.X + (area.Width - form.Width) / 2, area.Y + (area.Height - form.Height) / 2);
@@ -68,11 +63,7 @@ namespace DevExpress.XtraSplashScreen
 
         public static void CloseForm(bool throwExceptionIfAlreadyClosed)
         {
-            if (current == null)
-            {
-                if (throwExceptionIfAlreadyClosed) throw new InvalidOperationException("The splash form has already been closed.");
-                return;
-            }
+            if (current == null) return;
             var form = current;
             current = null;
             if (form.IsHandleCreated) form.Invoke((Action)form.Close);

@@ -6,7 +6,7 @@ using System.Drawing;
 
 namespace DevExpress.Utils
 {
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None, Numeric, DateTime }
 
     public class FormatInfo
     {
@@ -28,17 +28,15 @@ namespace DevExpress.Utils
     {
         public bool UseFont { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
     }
 
     public class AppearanceObject
     {
-        internal event EventHandler Changed;
-        Font font; Color backColor = Color.Empty, foreColor = Color.Empty;
+        internal event EventHandler FontChanged;
+        Font font;
         public AppearanceOptions Options { get; } = new AppearanceOptions();
-        public Font Font { get => font; set { font = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public Color BackColor { get => backColor; set { backColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public Color ForeColor { get => foreColor; set { foreColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public Font Font { get => font; set { font = value; FontChanged?.Invoke(this, EventArgs.Empty); } }
+        public Color BackColor { get; set; }
     }
 }
 

@@ -2,9 +2,7 @@
 // controls with the members the report windows' designer files and code use (form, text, date and
 // combo editors, buttons, labels, group boxes, and the value rule of a grid format rule).
 using System;
-using System.Collections;
 using System.ComponentModel;
-using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -22,12 +20,7 @@ namespace DevExpress.XtraEditors
         public LabelControl()
         {
             AutoSize = true;
-            Appearance.Changed += (s, e) =>
-            {
-                if (Appearance.Font != null) Font = Appearance.Font;
-                if (Appearance.ForeColor != Color.Empty) ForeColor = Appearance.ForeColor;
-                if (Appearance.BackColor != Color.Empty) BackColor = Appearance.BackColor;
-            };
+            Appearance.FontChanged += (s, e) => Font = Appearance.Font;
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
@@ -40,13 +33,8 @@ namespace DevExpress.XtraEditors
 
     public class TextEdit : TextBox
     {
-        public event EventHandler EditValueChanged;
         public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
         public string ToolTipTitle { get; set; }
-        public virtual object EditValue { get => Text; set => Text = value?.ToString() ?? ""; }
-        protected void OnEditValueChanged() => EditValueChanged?.Invoke(this, EventArgs.Empty);
-        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); TextToValue(); }
-        protected virtual void TextToValue() => OnEditValueChanged();
     }
 
     // Shows the date as dd.MM.yyyy; a typed date becomes the value when it parses, an empty text makes it null.
@@ -55,7 +43,8 @@ namespace DevExpress.XtraEditors
         object value;
         bool setting;
         public new RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
-        public override object EditValue
+        public event EventHandler EditValueChanged;
+        public object EditValue
         {
             get => value;
             set
@@ -64,15 +53,16 @@ namespace DevExpress.XtraEditors
                 setting = true;
                 Text = value is DateTime d ? d.ToString("dd.MM.yyyy") : "";
                 setting = false;
-                OnEditValueChanged();
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-        protected override void TextToValue()
+        protected override void OnTextChanged(EventArgs e)
         {
+            base.OnTextChanged(e);
             if (setting) return;
-            if (Text.Trim() == "") { value = null; OnEditValueChanged(); }
+            if (Text.Trim() == "") { value = null; EditValueChanged?.Invoke(this, EventArgs.Empty); }
             else if (DateTime.TryParseExact(Text.Trim(), new[] { "dd.MM.yyyy", "d.M.yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d))
-            { value = d; OnEditValueChanged(); }
+            { value = d; EditValueChanged?.Invoke(this, EventArgs.Empty); }
         }
     }
 
@@ -96,11 +86,12 @@ namespace DevExpress.XtraEditors
         public FormatCondition Condition { get; set; }
         public object Value1 { get; set; }
 
+        // The rules compare numeric cells with a numeric Value1.
         public bool IsFit(object cell)
         {
             if (cell == null || cell is DBNull) return false;
             int c;
-            try { c = Compare(cell, Value1); }
+            try { c = Convert.ToDecimal(cell).CompareTo(Convert.ToDecimal(Value1)); }
             catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { return false; }
             switch (Condition)
             {
@@ -109,13 +100,6 @@ namespace DevExpress.XtraEditors
                 case FormatCondition.Greater: return c > 0;
                 default: return false;
             }
-        }
-
-        static int Compare(object a, object b)
-        {
-            if (a is IConvertible && b is IConvertible && !(a is string) && !(b is string) && !(a is DateTime))
-                return Convert.ToDecimal(a).CompareTo(Convert.ToDecimal(b));
-            return Comparer.DefaultInvariant.Compare(a, b);
         }
     }
 }
@@ -126,8 +110,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButton
     {
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class EditorButtonCollection : System.Collections.Generic.List<EditorButton> { }

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraGrid (WinForms grid library): a GridControl over a WinForms DataGridView.
-// It binds its DataSource (a DataTable or any list), shows the view's designed columns with their captions,
+// It binds its DataSource (a DataTable), shows the view's designed columns with their captions,
 // display formats and format rules' colours, computes the columns' footer summaries (Sum, Average, Count)
 // over the bound rows, raises CellValueChanged when a cell is edited, and exports/prints (GridExport.cs).
 using System;
@@ -59,7 +59,6 @@ namespace DevExpress.XtraGrid
 
     public class GridColumnSummaryItem : GridSummaryItem
     {
-        public GridColumnSummaryItem() { }
         public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat)
         {
             SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat;
@@ -122,7 +121,6 @@ namespace DevExpress.XtraGrid
             {
                 dataSource = value;
                 dgv.DataSource = value;
-                BuildColumns();
                 if (mainView != null) mainView.focusedRow = Rows().Count > 0 ? 0 : InvalidRowHandle;
                 footer.Invalidate();
             }
@@ -132,7 +130,6 @@ namespace DevExpress.XtraGrid
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { BuildColumns(); }
-        protected override void OnCreateControl() { base.OnCreateControl(); BuildColumns(); }
 
         // The bound rows in the order the grid shows them (a DataTable is shown through its DefaultView).
         internal IList Rows()
@@ -142,24 +139,11 @@ namespace DevExpress.XtraGrid
             return list ?? new object[0];
         }
 
-        internal static bool HasField(object row, string field)
-        {
-            if (row is DataRowView drv) return drv.Row.Table.Columns.Contains(field);
-            return TypeDescriptor.GetProperties(row)[field] != null;
-        }
+        // The project binds DataTables, so a row is a DataRowView.
+        internal static bool HasField(object row, string field) =>
+            row is DataRowView drv && !string.IsNullOrEmpty(field) && drv.Row.Table.Columns.Contains(field);
 
-        internal static object GetValue(object row, string field)
-        {
-            if (row == null || string.IsNullOrEmpty(field)) return null;
-            if (row is DataRowView drv) return drv.Row.Table.Columns.Contains(field) ? drv[field] : null;
-            return TypeDescriptor.GetProperties(row)[field]?.GetValue(row);
-        }
-
-        internal static void SetValue(object row, string field, object value)
-        {
-            if (row is DataRowView drv) drv[field] = value ?? DBNull.Value;
-            else TypeDescriptor.GetProperties(row)[field]?.SetValue(row, value);
-        }
+        internal static object GetValue(object row, string field) => HasField(row, field) ? ((DataRowView)row)[field] : null;
 
         internal List<GridColumn> ShownColumns() =>
             mainView == null ? new List<GridColumn>() :
@@ -200,8 +184,6 @@ namespace DevExpress.XtraGrid
                 if (!rule.Rule.IsFit(GetValue(rows[e.RowIndex], rule.Column?.FieldName))) continue;
                 var a = rule.Rule.Appearance;
                 if (a.Options.UseBackColor) e.CellStyle.BackColor = a.BackColor;
-                if (a.Options.UseForeColor) e.CellStyle.ForeColor = a.ForeColor;
-                if (a.Options.UseFont && a.Font != null) e.CellStyle.Font = a.Font;
             }
         }
 
@@ -209,7 +191,7 @@ namespace DevExpress.XtraGrid
         {
             if (e.RowIndex < 0 || !(dgv.Columns[e.ColumnIndex].Tag is GridColumn col)) return;
             footer.Invalidate();
-            mainView?.RaiseCellValueChanged(e.RowIndex, col, dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            mainView?.RaiseCellValueChanged(e.RowIndex, col);
         }
 
         void Footer_Paint(object sender, PaintEventArgs e)
@@ -223,9 +205,6 @@ namespace DevExpress.XtraGrid
                 TextRenderer.DrawText(e.Graphics, text, Font, new Rectangle(r.X, 2, r.Width, footer.Height - 4), ForeColor, TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
             }
         }
-
-        internal DataGridView Grid => dgv;
-        internal void InvalidateFooter() => footer.Invalidate();
     }
 }
 
@@ -245,8 +224,8 @@ namespace DevExpress.XtraGrid.Columns
     {
         bool visible;
         int visibleIndex = -1;
-        readonly GridColumnSummaryItem noSummary;
-        public GridColumn() { Summary = new GridColumnSummaryItemCollection(this); noSummary = new GridColumnSummaryItem { Column = this }; }
+        readonly GridSummaryItem noSummary;
+        public GridColumn() { Summary = new GridColumnSummaryItemCollection(this); noSummary = new GridSummaryItem { Column = this }; }
         public string Caption { get; set; }
         public string FieldName { get; set; } = "";
         public string Name { get; set; }
@@ -282,10 +261,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
-        public int RowHandle { get; }
+        public CellValueChangedEventArgs(GridColumn column) { Column = column; }
         public GridColumn Column { get; }
-        public object Value { get; }
     }
 
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
@@ -307,17 +284,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public event CellValueChangedEventHandler CellValueChanged;
 
-        public int FocusedRowHandle
-        {
-            get => focusedRow;
-            set
-            {
-                focusedRow = value;
-                var g = GridControl?.Grid;
-                if (g != null && value >= 0 && value < g.Rows.Count && g.Columns.Count > 0)
-                    try { g.CurrentCell = g.Rows[value].Cells[g.CurrentCell?.ColumnIndex ?? 0]; } catch (InvalidOperationException) { }
-            }
-        }
+        public int FocusedRowHandle => focusedRow;
 
         object Row(int rowHandle)
         {
@@ -329,21 +296,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetRowCellValue(int rowHandle, string fieldName) => GridControl.GetValue(Row(rowHandle), fieldName);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focusedRow, fieldName);
 
-        // Writes the value into the bound row and raises CellValueChanged, as an edit in the grid does.
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
-        {
-            var row = Row(rowHandle);
-            if (row == null) return;
-            GridControl.SetValue(row, column.FieldName, value);
-            if (rowHandle < GridControl.Grid.Rows.Count) GridControl.Grid.InvalidateRow(rowHandle);
-            GridControl.InvalidateFooter();
-            RaiseCellValueChanged(rowHandle, column, value);
-        }
-
-        internal void RaiseCellValueChanged(int rowHandle, GridColumn column, object value)
+        // An edited cell's row becomes the focused one, as in the grid.
+        internal void RaiseCellValueChanged(int rowHandle, GridColumn column)
         {
             focusedRow = rowHandle;
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(column));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace DevExpress.ExpressApp.Win
             if (actions.Count > 0) toolbar.Items.Add(new ToolStripSeparator());
             foreach (var action in actions)
             {
-                var button = new ToolStripButton(action.Caption) { Name = action.Id, ToolTipText = action.ToolTip, Enabled = action.Enabled };
+                var button = new ToolStripButton(action.Caption) { Name = action.Id, Enabled = action.Enabled };
                 button.Click += (s, e) =>
                 {
                     try { action.DoExecute(); }

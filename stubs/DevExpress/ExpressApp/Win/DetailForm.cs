@@ -112,7 +112,7 @@ namespace DevExpress.ExpressApp.Win
             var obj = view.CurrentObject;
             var type = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
             bool nullable = Nullable.GetUnderlyingType(p.PropertyType) != null;
-            bool readOnly = ObjectView.IsReadOnly(p) || (XPClassInfo.IsPersistentType(view.ObjectType) && XPClassInfo.Get(view.ObjectType).KeyProperty?.Property == p && !view.ObjectSpace.IsNewObject(obj));
+            bool readOnly = ObjectView.IsReadOnly(p) || (XPClassInfo.IsPersistentType(view.ObjectType) && XPClassInfo.Get(view.ObjectType).KeyProperty.Property == p && !view.ObjectSpace.IsNewObject(obj));
             Control editor;
             if (typeof(IFileData).IsAssignableFrom(type))
                 editor = FileEditor(view, p);

@@ -45,7 +45,7 @@ namespace DevExpress.ExpressApp.Win
             foreach (var g in application.GetNavigationGroups())
             {
                 var node = Navigation.Nodes.Add(g.Caption);
-                foreach (var t in g.Types) node.Nodes.Add(new TreeNode(NavigationGroup.GetCaption(t)) { Tag = t });
+                foreach (var t in g.Types) node.Nodes.Add(new TreeNode(CaptionHelper.GetClassCaption(t)) { Tag = t });
             }
             Navigation.ExpandAll();
             Navigation.AfterSelect += (s, e) => { if (e.Node.Tag is Type t) ShowList(t); };
@@ -91,7 +91,7 @@ namespace DevExpress.ExpressApp.Win
         {
             var view = ListView;
             if (view == null) return;
-            view.ObjectSpace.Refresh();
+            view.ObjectSpace.Rollback();
             Grid.Rows.Clear();
             var members = view.VisibleMembers;
             foreach (var o in view.CollectionSource.List)
