@@ -22,6 +22,22 @@ namespace JalmeFen.Tests
         static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
+        // J11: the report windows' wait form shows the caption and description set before ShowForm,
+        // and CloseForm takes it away.
+        [Fact]
+        public void J11_wait_form_shows_caption_and_description_until_closed()
+        {
+            WaitForm1.caption = "İşlem devam ediyor...";
+            WaitForm1.description = "Lütfen bekleyiniz....";
+            DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(null, typeof(WaitForm1), true, true, false);
+            var form = Application.OpenForms.OfType<WaitForm1>().Single();
+            var panel = Field<DevExpress.XtraWaitForm.ProgressPanel>(form, "progressPanel1");
+            Assert.True((bool)form.Invoke((Func<bool>)(() => form.Visible)));
+            Assert.Equal(new[] { "İşlem devam ediyor...", "Lütfen bekleyiniz...." }, new[] { panel.Caption, panel.Description });
+            DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+            Assert.Empty(Application.OpenForms.OfType<WaitForm1>());
+        }
+
         // J10: rows bound to the Stok Devir Hızı window's grid give its designed footer sums, and each
         // export (the PDF one as the window's PDF button makes it) holds the rows.
         [Fact]
