@@ -801,7 +801,7 @@ namespace JalmeFen.Module
             this.gridColumnDonemIciGirenMiktarDiger.Name = "gridColumnDonemIciGirenMiktarDiger";
             this.gridColumnDonemIciGirenMiktarDiger.OptionsColumn.AllowEdit = false;
             this.gridColumnDonemIciGirenMiktarDiger.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "DonemBasiGirenMiktarDiger", "SUM={0:0.##}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "DonemIciGirenMiktarDiger", "SUM={0:0.##}")});
             this.gridColumnDonemIciGirenMiktarDiger.Visible = true;
             this.gridColumnDonemIciGirenMiktarDiger.VisibleIndex = 6;
             // 
@@ -813,7 +813,7 @@ namespace JalmeFen.Module
             this.gridColumnDonemIciGirenMiktarKimulatif.Name = "gridColumnDonemIciGirenMiktarKimulatif";
             this.gridColumnDonemIciGirenMiktarKimulatif.OptionsColumn.AllowEdit = false;
             this.gridColumnDonemIciGirenMiktarKimulatif.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "DonemBasiGirenMiktarKimulatif", "SUM={0:0.##}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "DonemIciGirenMiktarKimulatif", "SUM={0:0.##}")});
             this.gridColumnDonemIciGirenMiktarKimulatif.Visible = true;
             this.gridColumnDonemIciGirenMiktarKimulatif.VisibleIndex = 7;
             // 
@@ -1147,7 +1147,7 @@ namespace JalmeFen.Module
             this.gridColumnSiparisSatirTutari2.Name = "gridColumnSiparisSatirTutari2";
             this.gridColumnSiparisSatirTutari2.OptionsColumn.AllowEdit = false;
             this.gridColumnSiparisSatirTutari2.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "SiparisSatirTutari1", "Top={0:n2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "SiparisSatirTutari2", "Top={0:n2}")});
             this.gridColumnSiparisSatirTutari2.Visible = true;
             this.gridColumnSiparisSatirTutari2.VisibleIndex = 40;
             // 

@@ -76,6 +76,13 @@ namespace JalmeFen.Tests
                 F<Control>(f, "txtMusteri").Text = "120.001";
                 Click(f, "btnFaturalariGetir");
                 Assert.Contains("saniyede oluşturuldu.", Sure(f));
+
+                // A rep code typed over "TUMU", not picked, runs the report for that code.
+                lbl.Text = Bos;
+                cmb.SelectedIndex = 0;
+                cmb.Text = "P01";
+                Click(f, "btnIkiTartihArasiniSorgulaLot");
+                Assert.Contains("saniyede oluşturuldu.", Sure(f));
             }
         }
 

@@ -70,9 +70,15 @@ namespace DevExpress.XtraEditors
     {
         public ComboBoxEdit() { Properties = new RepositoryItemComboBox(this); }
         public RepositoryItemComboBox Properties { get; }
+        // As in the editor, a value typed in the edit box is the selected item.
+        public new object SelectedItem
+        {
+            get => base.SelectedItem != null && GetItemText(base.SelectedItem) == Text ? base.SelectedItem : Text == "" ? null : Text;
+            set => base.SelectedItem = value;
+        }
         public object EditValue
         {
-            get => SelectedItem ?? (Text == "" ? null : Text);
+            get => SelectedItem;
             set { int i = value == null ? -1 : Items.IndexOf(value); if (i >= 0) SelectedIndex = i; else Text = value?.ToString() ?? ""; }
         }
     }
