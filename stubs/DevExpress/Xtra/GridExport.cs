@@ -176,7 +176,11 @@ namespace DevExpress.XtraGrid
             doc.BeginPrint += (s, e) => { pages = null; next = 0; };
             doc.PrintPage += (s, e) =>
             {
-                var area = e.MarginBounds;
+                // Laid out in points, the unit Mono's printer graphics draws text in whatever the page unit;
+                // the margins come in hundredths of an inch.
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                var m = e.MarginBounds;
+                var area = new RectangleF(m.Left * 0.72f, m.Top * 0.72f, m.Width * 0.72f, m.Height * 0.72f);
                 float lineH = font.GetHeight(e.Graphics), charW = e.Graphics.MeasureString(new string('M', 20), font).Width / 20f;
                 if (pages == null) pages = TextPages(Math.Max(20, (int)(area.Width / charW)), Math.Max(3, (int)(area.Height / lineH)));
                 float y = area.Top;
