@@ -36,7 +36,7 @@ namespace DevExpress.ExpressApp.Win
             Text = view.Caption;
             Size = isPopup ? new Size(820, 480) : new Size(1000, 640);
             StartPosition = FormStartPosition.CenterParent;
-            Editors.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 170));
+            Editors.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             Editors.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             foreach (var p in view.VisibleMembers) AddEditor(view, p);
             foreach (var item in view.Items)
@@ -158,7 +158,7 @@ namespace DevExpress.ExpressApp.Win
             }
             editor.Name = p.Name;
             editor.Anchor = AnchorStyles.Left | AnchorStyles.Top;
-            Editors.Controls.Add(new Label { Text = CaptionHelper.GetMemberCaption(view.ObjectType, p.Name) + ":", AutoSize = false, Width = 165, TextAlign = ContentAlignment.MiddleLeft });
+            Editors.Controls.Add(new Label { Text = CaptionHelper.GetMemberCaption(view.ObjectType, p.Name) + ":", AutoSize = true, MinimumSize = new Size(0, 23), TextAlign = ContentAlignment.MiddleLeft });
             Editors.Controls.Add(editor);
             RefreshEditors();
         }
