@@ -87,7 +87,7 @@ namespace JalmeFen.Tests
         }
 
         [Fact]
-        public void J6_SatinAlma_defaults_day_count_and_required_customer()
+        public void J6_SatinAlma_defaults_day_count_required_customer_and_footers()
         {
             using (var f = Open<frmSatinAlmaRaporu>("DorlariaDB_V16_DEMO2022"))
             {
@@ -103,6 +103,12 @@ namespace JalmeFen.Tests
                 Click(f, "btnRaporla");
                 Assert.Contains("saniyede oluşturuldu.", Sure(f));
                 Assert.Null(F<GridControl>(f, "gridControl1").DataSource);
+
+                // Each footer sums its own column.
+                DataTable t = Table("SiparisSatirTutari1", "SiparisSatirTutari2", "DonemIciGirenMiktarDiger", "DonemIciGirenMiktarKimulatif", 101.0, 66.0, 3.0, 4.0);
+                F<GridControl>(f, "gridControl1").DataSource = t;
+                foreach (DataColumn c in t.Columns)
+                    Assert.Equal(Convert.ToDecimal(t.Rows[0][c]), F<DevExpress.XtraGrid.Columns.GridColumn>(f, "gridColumn" + c.ColumnName).SummaryItem.SummaryValue);
             }
         }
 
