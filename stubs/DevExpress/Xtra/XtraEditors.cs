@@ -71,11 +71,8 @@ namespace DevExpress.XtraEditors
         public ComboBoxEdit() { Properties = new RepositoryItemComboBox(this); }
         public RepositoryItemComboBox Properties { get; }
         // As in the editor, a value typed in the edit box is the selected item.
-        public new object SelectedItem
-        {
-            get => base.SelectedItem != null && GetItemText(base.SelectedItem) == Text ? base.SelectedItem : Text == "" ? null : Text;
-            set => base.SelectedItem = value;
-        }
+        public new object SelectedItem =>
+            base.SelectedItem != null && GetItemText(base.SelectedItem) == Text ? base.SelectedItem : Text == "" ? null : Text;
         public object EditValue
         {
             get => SelectedItem;
