@@ -30,7 +30,7 @@ namespace JalmeFen.Module
         private void btnRaporla_Click(object sender, EventArgs e)
         {
             if (dtpTarih.EditValue == null) return;
-            string depo = cmbDepolar.SelectedItem == null ? "TUMU" : cmbDepolar.SelectedItem.ToString();
+            string depo = cmbDepolar.Text == "" ? "TUMU" : cmbDepolar.SelectedItem.ToString();
 
             DateTime baslangic = DateTime.Now;
             // Stocks whose code starts with ZZ or XX or whose name is empty are left out, as in the

@@ -29,7 +29,7 @@ namespace JalmeFen.Module
 
         private void btnRaporla_Click(object sender, EventArgs e)
         {
-            string kod = cmbPlasiyerler.SelectedItem == null ? "TUMU" : cmbPlasiyerler.SelectedItem.ToString().Split(';')[0];
+            string kod = cmbPlasiyerler.Text == "" ? "TUMU" : cmbPlasiyerler.SelectedItem.ToString().Split(';')[0];
 
             DateTime baslangic = DateTime.Now;
             string sorgu = "SELECT MusteriKodu, Unvan, TanimliRiskTutari, Bakiye, Il, PlasiyerKodu, PlasiyerAdi, RiskYuzdesi FROM dbo.view_MusteriRiskLimitiRaporu WHERE 1 = 1";

@@ -83,6 +83,12 @@ namespace JalmeFen.Tests
                 cmb.Text = "P01";
                 Click(f, "btnIkiTartihArasiniSorgulaLot");
                 Assert.Contains("saniyede oluşturuldu.", Sure(f));
+
+                // An emptied box is "": the window's own check focuses the combo and runs nothing.
+                lbl.Text = Bos;
+                cmb.Text = "";
+                Click(f, "btnIkiTartihArasiniSorgula");
+                Assert.Equal(Bos, Sure(f));
             }
         }
 

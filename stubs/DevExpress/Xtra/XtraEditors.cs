@@ -70,9 +70,9 @@ namespace DevExpress.XtraEditors
     {
         public ComboBoxEdit() { Properties = new RepositoryItemComboBox(this); }
         public RepositoryItemComboBox Properties { get; }
-        // As in the editor, a value typed in the edit box is the selected item.
+        // As in the editor, a value typed in the edit box, or an emptied box's "", is the selected item.
         public new object SelectedItem =>
-            base.SelectedItem != null && GetItemText(base.SelectedItem) == Text ? base.SelectedItem : Text == "" ? null : Text;
+            base.SelectedItem != null && GetItemText(base.SelectedItem) == Text ? base.SelectedItem : Text;
         public object EditValue
         {
             get => SelectedItem;
