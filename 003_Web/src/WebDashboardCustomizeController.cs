@@ -48,8 +48,9 @@ public class WebDashboardCustomizeController : ObjectViewController<DetailView, 
 
     private void CustomizeDashboardDesigner(DevExpress.DashboardWeb.ASPxDashboard dashboard)
     {
-        dashboard.EnableCustomSql = true;
-        dashboard.AllowExecutingCustomSql = true;
+        // Only Admin, whose dashboards DashboardLoading leaves unfiltered, writes and runs custom SQL.
+        dashboard.EnableCustomSql = SecuritySystem.CurrentUserName == "Admin";
+        dashboard.AllowExecutingCustomSql = SecuritySystem.CurrentUserName == "Admin";
         dashboard.ConfigureDataConnection += DashboardViewer_ConfigureDataConnection;
         dashboard.SetConnectionStringsProvider(new MyDataSourceWizardConnectionStringsProvider());
         dashboard.DashboardLoading += Dashboard_DashboardLoading;
@@ -70,7 +71,7 @@ public class WebDashboardCustomizeController : ObjectViewController<DetailView, 
         DashboardParameter myParameter = dashboard.Parameters.FindFirst(p => p.Name == "PlasiyerKodu");
         if (myParameter != null)
         {
-            IObjectSpace objectSpace = Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
+            using IObjectSpace objectSpace = Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
             object Eleman = objectSpace.GetObject<string>(SecuritySystem.CurrentUserName);
             if (Eleman != null)
             {

@@ -126,11 +126,11 @@ namespace JalmeFen.Tests
         }
 
         // J16: the web dashboard gets the defaults, PlasiyerKodu = the user for a non-Admin (empty for
-        // Admin), "Program Connection" from the config file, custom SQL, export and maximise.
+        // Admin), "Program Connection" from the config file, export and maximise; custom SQL for Admin alone.
         [Theory]
-        [InlineData("Ali", "Ali")]
-        [InlineData("Admin", "")]
-        public void J16_web_dashboard_parameters_and_connection(string user, string plasiyer)
+        [InlineData("Ali", "Ali", "not allowed")]
+        [InlineData("Admin", "", "allowed")]
+        public void J16_web_dashboard_parameters_and_connection(string user, string plasiyer, string customSql)
         {
             var app = StartWeb("Ali Satış");
             app.Logon(user);
@@ -141,7 +141,7 @@ namespace JalmeFen.Tests
             Assert.Contains("Baska (String) = kalir\n", text);
             Assert.Contains("Program Connection: " + Sql + "\n", text);
             Assert.Contains("Connections offered: Program Connection = " + Sql, text);
-            Assert.Contains("Custom SQL: allowed\nExport: allowed\nMaximize items: allowed", text);
+            Assert.Contains("Custom SQL: " + customSql + "\nExport: allowed\nMaximize items: allowed", text);
         }
     }
 }

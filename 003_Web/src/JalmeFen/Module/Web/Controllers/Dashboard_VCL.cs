@@ -14,7 +14,7 @@ namespace JalmeFen.Module.Web.Controllers
         protected override void OnActivated()
         {
             base.OnActivated();
-            IObjectSpace objectSpace = Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
+            using IObjectSpace objectSpace = Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
             object o = objectSpace.GetObject<string>(SecuritySystem.CurrentUserName);
             if (o != null)
             {
