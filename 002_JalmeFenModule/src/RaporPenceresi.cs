@@ -46,16 +46,17 @@ namespace JalmeFen.Module
 
         /// <summary>
         /// Runs the query under the wait form and binds its first table to the grid. The grid is
-        /// unbound first, so a failed query (no server) leaves it empty; the wait form is closed
-        /// on every path. Parameters come as name/value pairs.
+        /// unbound first, so a failed query (no server) leaves it empty and gives its message (null
+        /// when it ran); the wait form is closed on every path. Parameters come as name/value pairs.
         /// </summary>
-        public static void Doldur(Form form, GridControl grid, string connectionString, string sql, params object[] parametreler)
+        public static string Doldur(Form form, GridControl grid, string connectionString, string sql, params object[] parametreler)
         {
             WaitForm1.caption = "İşlem devam ediyor...";
             WaitForm1.description = "Lütfen bekleyiniz....";
             SplashScreenManager.ShowForm(form, typeof(WaitForm1), true, true, false);
             grid.DataSource = null;
             SqlConnection baglanti = new SqlConnection(connectionString);
+            string hata = null;
             try
             {
                 baglanti.Open();
@@ -67,11 +68,13 @@ namespace JalmeFen.Module
                 adapter.Fill(ds);
                 grid.DataSource = ds.Tables[0];
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                hata = ex.Message;
             }
             baglanti.Close();
             SplashScreenManager.CloseForm(false);
+            return hata;
         }
 
         /// <summary>

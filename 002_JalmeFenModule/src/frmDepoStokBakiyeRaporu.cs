@@ -41,9 +41,10 @@ namespace JalmeFen.Module
             if (depo != "TUMU") sorgu += " AND D.dep_no = @DepoNo";
             if (txtStokKodu.Text != "") sorgu += " AND S.sto_kod = @StokKodu";
             sorgu += ") T1 WHERE T1.Miktar <> 0 ORDER BY T1.DepoKodu, T1.StokKodu";
-            RaporPenceresi.Doldur(this, gridControl1, ConnectionString, sorgu, "@Tarih", Convert.ToDateTime(dtpTarih.EditValue).Date,
+            string hata = RaporPenceresi.Doldur(this, gridControl1, ConnectionString, sorgu, "@Tarih", Convert.ToDateTime(dtpTarih.EditValue).Date,
                 "@DepoNo", depo, "@StokKodu", txtStokKodu.Text.ToUpper());
             RaporOlusturulmaSuresi(baslangic, DateTime.Now);
+            if (hata != null) { lblRaporSuresi.Text = "Rapor oluşturulamadı."; MessageBox.Show(hata, "Hata"); }
         }
 
         private void txtStokKodu_KeyDown(object sender, KeyEventArgs e)

@@ -52,16 +52,17 @@ namespace JalmeFen.Module {
             DateTime dtBaslangic = DateTime.Now;
             string sorgu = "SELECT EvrakSeri = CHH.cha_evrakno_seri, EvrakSira = CHH.cha_evrakno_sira, Tarih = CHH.cha_tarihi,\r\n"
                 + "MusteriKodu = CH.cari_kod, Unvan = CH.cari_unvan1, PlasiyerKodu = CH.cari_temsilci_kodu,\r\n"
-                + "AraToplam = SUM(sth_tutar - sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6),\r\n"
-                + "GenelToplam = SUM(sth_tutar - sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6 + sth_vergi)\r\n"
+                + "AraToplam = SUM(sth_tutar - sth_iskonto1 - sth_iskonto2 - sth_iskonto3 - sth_iskonto4 - sth_iskonto5 - sth_iskonto6),\r\n"
+                + "GenelToplam = SUM(sth_tutar - sth_iskonto1 - sth_iskonto2 - sth_iskonto3 - sth_iskonto4 - sth_iskonto5 - sth_iskonto6 + sth_vergi)\r\n"
                 + "FROM STOK_HAREKETLERI SH WITH(NOLOCK), CARI_HESAPLAR CH, CARI_HESAP_HAREKETLERI CHH\r\n"
                 + "WHERE CHH.cha_kod = SH.sth_cari_kodu and CHH.cha_Guid = SH.sth_fat_uid and CHH.cha_kod = CH.cari_kod and SH.sth_tip = 1 and SH.sth_evraktip IN(1,4) AND SH.sth_normal_iade = 0\r\n"
                 + "AND CH.cari_kod = @MusteriKodu AND CHH.cha_tarihi >= @baslangicTarihi AND CHH.cha_tarihi <= @bitisTarihi\r\n"
                 + "GROUP BY CHH.cha_evrakno_seri, CHH.cha_evrakno_sira, CHH.cha_tarihi, CH.cari_kod, CH.cari_unvan1, CH.cari_temsilci_kodu\r\n"
                 + "ORDER BY CHH.cha_tarihi, CHH.cha_evrakno_seri, CHH.cha_evrakno_sira";
-            RaporPenceresi.Doldur(this, gridControl1, ConnectionString, sorgu, "@MusteriKodu", txtMusteri.Text,
+            string hata = RaporPenceresi.Doldur(this, gridControl1, ConnectionString, sorgu, "@MusteriKodu", txtMusteri.Text,
                 "@baslangicTarihi", Convert.ToDateTime(dtpBaslangicTarihi.EditValue).Date, "@bitisTarihi", Convert.ToDateTime(dtpBitisTarihi.EditValue).Date);
             RaporOlusturulmaSuresi(dtBaslangic, DateTime.Now);
+            if (hata != null) { lblRaporSuresi.Text = "Rapor oluşturulamadı."; MessageBox.Show(hata, "Hata"); }
         }
 
         void RaporOlusturulmaSuresi(DateTime baslangicZamani, DateTime bitisZamani)
@@ -97,6 +98,7 @@ namespace JalmeFen.Module {
             WaitForm1.description = "Lütfen bekleyiniz....";
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(WaitForm1), true, true, false);
             SqlConnection con1 = new SqlConnection( ConnectionString);
+            string hata = null;
 
             try
             {
@@ -110,7 +112,7 @@ namespace JalmeFen.Module {
                 // latest entry price is used, else the monthly period cost (which itself falls
                 // back to the latest entry price when zero); a zero result falls back once more to
                 // the latest entry price.
-                string sorgu = "select \r\nT3.*,\r\nHesaplananKarOrani = (1 - Round(T3.EsasMaliyet * IstenenMiktar / T3.AraToplam, 2)) * 100,\r\nHesaplananKarToplami = Round((T3.AraToplam - T3.EsasMaliyet * IstenenMiktar), 2),\r\nPrimDusulmusMaliyet = (EsasMaliyet * IstenenMiktar * (100 - TedarikciPrimOrani + MusteriPrimPrimOrani) / 100),\r\nPrimDusulmusKarOrani = (1 - Round((EsasMaliyet * IstenenMiktar * (100 - TedarikciPrimOrani + MusteriPrimPrimOrani) / 100) / T3.AraToplam, 2)) * 100,\r\nPrimDusulmusKarToplami = Round((T3.AraToplam - (EsasMaliyet * IstenenMiktar * (100 - TedarikciPrimOrani + MusteriPrimPrimOrani) / 100)), 2)\r\nFROM\r\n(\r\nSELECT\r\nT2.*,\r\nEsasMaliyet =(case When (Case When T2.DepodakiOncekiMiktar > T2.IstenenMiktar Then T2.DepoyaSonGirisFiyati Else T2.DonemMaliyetiYeni End)=0 Then dbo.mbt_Stok_Son_Giris_Fiyati(StokKodu, Tarih, 0) Else (Case When T2.DepodakiOncekiMiktar > T2.IstenenMiktar Then T2.DepoyaSonGirisFiyati Else T2.DonemMaliyetiYeni End) End)\r\nFROM\r\n(\r\nSELECT\r\nT1.*,\r\nDonemMaliyetiYeni = (Case When T1.DonemMaliyeti = 0 Then T1.DepoyaSonGirisFiyati Else T1.DonemMaliyeti End)\r\n\r\nFROM\r\n(\r\nSELECT\r\nEvrakSeri = sth_evrakno_seri,\r\nEvrakSira = sth_evrakno_sira,\r\nMusteriKodu = cari_kod,\r\nUnvan = cari_unvan1,\r\nPlasiyerKodu = cari_temsilci_kodu,\r\nTarih = sth_tarih,\r\nStokKodu = S.sto_kod,\r\nStokAdi = S.sto_isim,\r\nDepoNo = sth_giris_depo_no,\r\n\r\nDepodakiOncekiMiktar = dbo.fn_DepodakiMiktar(sth_stok_kod, sth_giris_depo_no, sth_tarih - 1),\r\nDepodakiMiktar = dbo.fn_DepodakiMiktar(sth_stok_kod, sth_giris_depo_no, sth_tarih) + sth_miktar,\r\nIstenenMiktar = sth_miktar,\r\n\r\nBirimFiyati = sth_tutar / sth_miktar,\r\nDepoyaSonGirisFiyati = dbo.mbt_Stok_Son_Giris_Fiyati(sth_stok_kod, sth_tarih, 0),\r\n--DepoyaSonGirisFiyati_old = dbo.mbt_Stok_Fifo_Fiyati(sth_stok_kod, sth_giris_depo_no, sth_tarih, sth_miktar),\r\nNetFiyati = ((sth_tutar - sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6) / sth_miktar),\r\n\r\n\r\nDonemMaliyeti = (dbo.mbt_StokBirimGirisMaliyetiYilveAy(sth_stok_kod, 1, 0, Year(sth_tarih), Month(sth_tarih))),\r\n\r\nBrutToplam = sth_tutar,\r\nIskontoToplami = (sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6),\r\nAraToplam = (sth_tutar - sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6),\r\nMasrafToplam = (sth_masraf1 + sth_masraf2 + sth_masraf3 + sth_masraf4),\r\nVergiToplami = sth_vergi,\r\nMasrafVergiToplami = (sth_masraf_vergi),\r\nGenelToplam = (sth_tutar - sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6) + sth_vergi,\r\n\r\nTedarikciPrimOrani =  ISNULL( (SELECT  Cast((Case When ISNULL(REPLACE(CHT.cari_kampanyakodu,',','.'), 0) = '' Then Cast(0 as decimal(10, 5)) Else ISNULL(REPLACE(CHT.cari_kampanyakodu,',','.'), 0) End) as decimal(10, 2)) FROM CARI_HESAPLAR CHT WHERE CHT.cari_kod=(SELECT TOP 1 SHI.sth_cari_kodu FROM STOK_HAREKETLERI SHI where SHI.sth_stok_kod=SH.sth_stok_kod and SHI.sth_tip=0 and SHI.sth_normal_iade=0 and SHI.sth_tarih<=SH.sth_tarih ORDER BY SHI.sth_tarih desc)),0),\r\nMusteriPrimPrimOrani = ISNULL(Cast((Case When ISNULL(REPLACE(cari_pasaport_no,',','.'), 0) = '' Then Cast(0 as decimal(10, 5)) Else ISNULL(REPLACE(cari_pasaport_no,',','.'), 0) End) as decimal(10, 2)),0)\r\n\r\nFROM STOK_HAREKETLERI SH WITH(NOLOCK),STOKLAR S, CARI_HESAPLAR CH , CARI_HESAP_HAREKETLERI CHH WHERE CHH.cha_kod=SH.sth_cari_kodu and CHH.cha_Guid=SH.sth_fat_uid and CHH.cha_kod=CH.cari_kod  and CH.cari_kod = sth_cari_kodu and S.sto_kod = SH.sth_stok_kod and SH.sth_tip=1 and SH.sth_evraktip IN(1,4) AND SH.sth_normal_iade = 0";
+                string sorgu = "select \r\nT3.*,\r\nHesaplananKarOrani = (1 - Round(T3.EsasMaliyet * IstenenMiktar / T3.AraToplam, 2)) * 100,\r\nHesaplananKarToplami = Round((T3.AraToplam - T3.EsasMaliyet * IstenenMiktar), 2),\r\nPrimDusulmusMaliyet = (EsasMaliyet * IstenenMiktar * (100 - TedarikciPrimOrani + MusteriPrimPrimOrani) / 100),\r\nPrimDusulmusKarOrani = (1 - Round((EsasMaliyet * IstenenMiktar * (100 - TedarikciPrimOrani + MusteriPrimPrimOrani) / 100) / T3.AraToplam, 2)) * 100,\r\nPrimDusulmusKarToplami = Round((T3.AraToplam - (EsasMaliyet * IstenenMiktar * (100 - TedarikciPrimOrani + MusteriPrimPrimOrani) / 100)), 2)\r\nFROM\r\n(\r\nSELECT\r\nT2.*,\r\nEsasMaliyet =(case When (Case When T2.DepodakiOncekiMiktar > T2.IstenenMiktar Then T2.DepoyaSonGirisFiyati Else T2.DonemMaliyetiYeni End)=0 Then dbo.mbt_Stok_Son_Giris_Fiyati(StokKodu, Tarih, 0) Else (Case When T2.DepodakiOncekiMiktar > T2.IstenenMiktar Then T2.DepoyaSonGirisFiyati Else T2.DonemMaliyetiYeni End) End)\r\nFROM\r\n(\r\nSELECT\r\nT1.*,\r\nDonemMaliyetiYeni = (Case When T1.DonemMaliyeti = 0 Then T1.DepoyaSonGirisFiyati Else T1.DonemMaliyeti End)\r\n\r\nFROM\r\n(\r\nSELECT\r\nEvrakSeri = sth_evrakno_seri,\r\nEvrakSira = sth_evrakno_sira,\r\nMusteriKodu = cari_kod,\r\nUnvan = cari_unvan1,\r\nPlasiyerKodu = cari_temsilci_kodu,\r\nTarih = sth_tarih,\r\nStokKodu = S.sto_kod,\r\nStokAdi = S.sto_isim,\r\nDepoNo = sth_giris_depo_no,\r\n\r\nDepodakiOncekiMiktar = dbo.fn_DepodakiMiktar(sth_stok_kod, sth_giris_depo_no, sth_tarih - 1),\r\nDepodakiMiktar = dbo.fn_DepodakiMiktar(sth_stok_kod, sth_giris_depo_no, sth_tarih) + sth_miktar,\r\nIstenenMiktar = sth_miktar,\r\n\r\nBirimFiyati = sth_tutar / sth_miktar,\r\nDepoyaSonGirisFiyati = dbo.mbt_Stok_Son_Giris_Fiyati(sth_stok_kod, sth_tarih, 0),\r\n--DepoyaSonGirisFiyati_old = dbo.mbt_Stok_Fifo_Fiyati(sth_stok_kod, sth_giris_depo_no, sth_tarih, sth_miktar),\r\nNetFiyati = ((sth_tutar - sth_iskonto1 - sth_iskonto2 - sth_iskonto3 - sth_iskonto4 - sth_iskonto5 - sth_iskonto6) / sth_miktar),\r\n\r\n\r\nDonemMaliyeti = (dbo.mbt_StokBirimGirisMaliyetiYilveAy(sth_stok_kod, 1, 0, Year(sth_tarih), Month(sth_tarih))),\r\n\r\nBrutToplam = sth_tutar,\r\nIskontoToplami = (sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6),\r\nAraToplam = (sth_tutar - sth_iskonto1 - sth_iskonto2 - sth_iskonto3 - sth_iskonto4 - sth_iskonto5 - sth_iskonto6),\r\nMasrafToplam = (sth_masraf1 + sth_masraf2 + sth_masraf3 + sth_masraf4),\r\nVergiToplami = sth_vergi,\r\nMasrafVergiToplami = (sth_masraf_vergi),\r\nGenelToplam = (sth_tutar - sth_iskonto1 - sth_iskonto2 - sth_iskonto3 - sth_iskonto4 - sth_iskonto5 - sth_iskonto6) + sth_vergi,\r\n\r\nTedarikciPrimOrani =  ISNULL( (SELECT  Cast((Case When ISNULL(REPLACE(CHT.cari_kampanyakodu,',','.'), 0) = '' Then Cast(0 as decimal(10, 5)) Else ISNULL(REPLACE(CHT.cari_kampanyakodu,',','.'), 0) End) as decimal(10, 2)) FROM CARI_HESAPLAR CHT WHERE CHT.cari_kod=(SELECT TOP 1 SHI.sth_cari_kodu FROM STOK_HAREKETLERI SHI where SHI.sth_stok_kod=SH.sth_stok_kod and SHI.sth_tip=0 and SHI.sth_normal_iade=0 and SHI.sth_tarih<=SH.sth_tarih ORDER BY SHI.sth_tarih desc)),0),\r\nMusteriPrimPrimOrani = ISNULL(Cast((Case When ISNULL(REPLACE(cari_pasaport_no,',','.'), 0) = '' Then Cast(0 as decimal(10, 5)) Else ISNULL(REPLACE(cari_pasaport_no,',','.'), 0) End) as decimal(10, 2)),0)\r\n\r\nFROM STOK_HAREKETLERI SH WITH(NOLOCK),STOKLAR S, CARI_HESAPLAR CH , CARI_HESAP_HAREKETLERI CHH WHERE CHH.cha_kod=SH.sth_cari_kodu and CHH.cha_Guid=SH.sth_fat_uid and CHH.cha_kod=CH.cari_kod  and CH.cari_kod = sth_cari_kodu and S.sto_kod = SH.sth_stok_kod and SH.sth_tip=1 and SH.sth_evraktip IN(1,4) AND SH.sth_normal_iade = 0";
 
 
                 // Series and number are bound as parameters, so the text boxes never enter the SQL
@@ -152,16 +154,18 @@ namespace JalmeFen.Module {
 
                 con1.Close();
             }
-            catch
+            catch (Exception ex)
             {
-                // Any failure is swallowed so the splash form below is still closed and the timing
-                // still shown; the grid then stays empty.
+                // The failure is kept so the splash form below is closed first; the grid then
+                // stays empty and the failure is shown in place of the timing.
                 con1.Close();
+                hata = ex.Message;
             }
 
             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
             dt2 = DateTime.Now;
             RaporOlusturulmaSuresi(dt1, dt2);
+            if (hata != null) { lblRaporSuresi.Text = "Rapor oluşturulamadı."; MessageBox.Show(hata, "Hata"); }
 
             // Totals are read from the grid's footer summaries, so they exist only if those
             // columns are defined with summary items.
@@ -257,6 +261,7 @@ namespace JalmeFen.Module {
                 WaitForm1.description = "Lütfen bekleyiniz....";
                 SplashScreenManager.ShowForm(this, typeof(WaitForm1), true, true, false);
                 SqlConnection baglanti = new SqlConnection(ConnectionString);
+                string hata = null;
 
                 try
                 {
@@ -310,7 +315,7 @@ namespace JalmeFen.Module {
                 + "BirimFiyati = sth_tutar / sth_miktar,\r\n"
                 + "DepoyaSonGirisFiyati = dbo.mbt_Stok_Son_Giris_Fiyati(sth_stok_kod, sth_tarih, 0),\r\n"
                 + "--DepoyaSonGirisFiyati_old = dbo.mbt_Stok_Fifo_Fiyati(sth_stok_kod, sth_giris_depo_no, sth_tarih, sth_miktar),\r\n"
-                + "NetFiyati = ((sth_tutar - sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6) / sth_miktar),\r\n"
+                + "NetFiyati = ((sth_tutar - sth_iskonto1 - sth_iskonto2 - sth_iskonto3 - sth_iskonto4 - sth_iskonto5 - sth_iskonto6) / sth_miktar),\r\n"
                 + "Fiyat8=dbo.fn_StokSatisFiyati(sth_stok_kod,8,0,1),\r\n"
                 + "Fiyat11=dbo.fn_StokSatisFiyati(sth_stok_kod,11,0,1),--YENMAK MARKA ÜRÜNLER İÇİN\r\n"
                 + "\r\n"
@@ -319,11 +324,11 @@ namespace JalmeFen.Module {
                 + "\r\n"
                 + "BrutToplam = sth_tutar,\r\n"
                 + "IskontoToplami = (sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6),\r\n"
-                + "AraToplam = (sth_tutar - sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6),\r\n"
+                + "AraToplam = (sth_tutar - sth_iskonto1 - sth_iskonto2 - sth_iskonto3 - sth_iskonto4 - sth_iskonto5 - sth_iskonto6),\r\n"
                 + "MasrafToplam = (sth_masraf1 + sth_masraf2 + sth_masraf3 + sth_masraf4),\r\n"
                 + "VergiToplami = sth_vergi,\r\n"
                 + "MasrafVergiToplami = (sth_masraf_vergi),\r\n"
-                + "GenelToplam = (sth_tutar - sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6) + sth_vergi,\r\n"
+                + "GenelToplam = (sth_tutar - sth_iskonto1 - sth_iskonto2 - sth_iskonto3 - sth_iskonto4 - sth_iskonto5 - sth_iskonto6) + sth_vergi,\r\n"
                 + "\r\n"
                 + "TedarikciPrimOrani =   ISNULL( (SELECT  Cast((Case When ISNULL(REPLACE(CHT.cari_kampanyakodu,',','.'), 0) = '' Then Cast(0 as decimal(10, 5)) Else ISNULL(REPLACE(CHT.cari_kampanyakodu,',','.'), 0) End) as decimal(10, 2)) FROM CARI_HESAPLAR CHT WHERE CHT.cari_kod=(SELECT TOP 1 SHI.sth_cari_kodu FROM STOK_HAREKETLERI SHI where SHI.sth_stok_kod=SH.sth_stok_kod and SHI.sth_tip=0 and SHI.sth_normal_iade=0 and SHI.sth_tarih<=SH.sth_tarih ORDER BY SHI.sth_tarih desc)),0),\r\n"
                 + "MusteriPrimPrimOrani = ISNULL(Cast((Case When ISNULL(REPLACE(cari_pasaport_no,',','.'), 0) = '' Then Cast(0 as decimal(10, 5)) Else ISNULL(REPLACE(cari_pasaport_no,',','.'), 0) End) as decimal(10, 2)),0)\r\n"
@@ -366,17 +371,19 @@ namespace JalmeFen.Module {
 
                     baglanti.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
                     baglanti.Close();
+                    hata = ex.Message;
                 }
                 // The splash is closed outside the try so it also goes away after a failure.
                 SplashScreenManager.CloseForm(false);
                 DateTime dtSecond;
                 dtSecond = DateTime.Now;
 
-                // The elapsed time covers the query and the grid binding.
+                // The elapsed time covers the query and the grid binding; a failure is shown instead.
                 RaporOlusturulmaSuresi(dtFirst, dtSecond);
+                if (hata != null) { lblRaporSuresi.Text = "Rapor oluşturulamadı."; MessageBox.Show(hata, "Hata"); }
 
                 // These are the footer summaries configured on the grid columns. They are null
                 // when the grid has no data, which skips the margin label.

@@ -52,6 +52,7 @@ namespace JalmeFen.Module
                 DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(JalmeFen.Module.WaitForm1), true, true, false);
 
                 SqlConnection con = new SqlConnection(ConnectionString);
+                string hata = null;
                 try
                 {
 
@@ -346,18 +347,18 @@ IstenenMiktar = (case when MALIYETTABLOMUZ.SATISMIKTARI IS NULL then sth_miktar 
 BirimFiyati = sth_tutar / sth_miktar,
 DepoyaSonGirisFiyati = dbo.mbt_Stok_Son_Giris_Fiyati(sth_stok_kod, sth_tarih, 0),
 --DepoyaSonGirisFiyati_OLD = dbo.mbt_Stok_Fifo_Fiyati(sth_stok_kod, sth_giris_depo_no, sth_tarih, sth_miktar),
-NetFiyati = ((sth_tutar - sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6) / sth_miktar),
+NetFiyati = ((sth_tutar - sth_iskonto1 - sth_iskonto2 - sth_iskonto3 - sth_iskonto4 - sth_iskonto5 - sth_iskonto6) / sth_miktar),
 
 
 DonemMaliyeti = (dbo.mbt_StokBirimGirisMaliyetiYilveAy(sth_stok_kod, 1, 0, Year(sth_tarih), Month(sth_tarih))),
 
-BrutToplam = sth_tutar/(case when MALIYETTABLOMUZ.SATISMIKTARI IS NULL then sth_miktar else  MALIYETTABLOMUZ.SATISMIKTARI END)*(case when MALIYETTABLOMUZ.SATISMIKTARI IS NULL then sth_miktar else (  case when MALIYETTABLOMUZ.SATISMIKTARI>sth_miktar Then sth_miktar else MALIYETTABLOMUZ.SATISMIKTARI end ) END)/sth_miktar,
+BrutToplam = sth_tutar*(case when MALIYETTABLOMUZ.SATISMIKTARI IS NULL then sth_miktar else (  case when MALIYETTABLOMUZ.SATISMIKTARI>sth_miktar Then sth_miktar else MALIYETTABLOMUZ.SATISMIKTARI end ) END)/sth_miktar,
 IskontoToplami = (sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6)*(case when MALIYETTABLOMUZ.SATISMIKTARI IS NULL then sth_miktar else (  case when MALIYETTABLOMUZ.SATISMIKTARI>sth_miktar Then sth_miktar else MALIYETTABLOMUZ.SATISMIKTARI end ) END)/sth_miktar,
-AraToplam = (sth_tutar - sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6)*(case when MALIYETTABLOMUZ.SATISMIKTARI IS NULL then sth_miktar else (  case when MALIYETTABLOMUZ.SATISMIKTARI>sth_miktar Then sth_miktar else MALIYETTABLOMUZ.SATISMIKTARI end ) END)/sth_miktar,
+AraToplam = (sth_tutar - sth_iskonto1 - sth_iskonto2 - sth_iskonto3 - sth_iskonto4 - sth_iskonto5 - sth_iskonto6)*(case when MALIYETTABLOMUZ.SATISMIKTARI IS NULL then sth_miktar else (  case when MALIYETTABLOMUZ.SATISMIKTARI>sth_miktar Then sth_miktar else MALIYETTABLOMUZ.SATISMIKTARI end ) END)/sth_miktar,
 MasrafToplam = (sth_masraf1 + sth_masraf2 + sth_masraf3 + sth_masraf4)*(case when MALIYETTABLOMUZ.SATISMIKTARI IS NULL then sth_miktar else (  case when MALIYETTABLOMUZ.SATISMIKTARI>sth_miktar Then sth_miktar else MALIYETTABLOMUZ.SATISMIKTARI end ) END)/sth_miktar,
 VergiToplami = sth_vergi*(case when MALIYETTABLOMUZ.SATISMIKTARI IS NULL then sth_miktar else (  case when MALIYETTABLOMUZ.SATISMIKTARI>sth_miktar Then sth_miktar else MALIYETTABLOMUZ.SATISMIKTARI end ) END)/sth_miktar,
 MasrafVergiToplami = (sth_masraf_vergi)*(case when MALIYETTABLOMUZ.SATISMIKTARI IS NULL then sth_miktar else (  case when MALIYETTABLOMUZ.SATISMIKTARI>sth_miktar Then sth_miktar else MALIYETTABLOMUZ.SATISMIKTARI end ) END)/sth_miktar,
-GenelToplam = ((sth_tutar - sth_iskonto1 + sth_iskonto2 + sth_iskonto3 + sth_iskonto4 + sth_iskonto5 + sth_iskonto6) + sth_vergi)*(case when MALIYETTABLOMUZ.SATISMIKTARI IS NULL then sth_miktar else (  case when MALIYETTABLOMUZ.SATISMIKTARI>sth_miktar Then sth_miktar else MALIYETTABLOMUZ.SATISMIKTARI end ) END)/sth_miktar,
+GenelToplam = ((sth_tutar - sth_iskonto1 - sth_iskonto2 - sth_iskonto3 - sth_iskonto4 - sth_iskonto5 - sth_iskonto6) + sth_vergi)*(case when MALIYETTABLOMUZ.SATISMIKTARI IS NULL then sth_miktar else (  case when MALIYETTABLOMUZ.SATISMIKTARI>sth_miktar Then sth_miktar else MALIYETTABLOMUZ.SATISMIKTARI end ) END)/sth_miktar,
 
 TedarikciPrimOrani =  ISNULL( (SELECT  Cast((Case When ISNULL(REPLACE(CHT.cari_kampanyakodu,',','.'), 0) = '' Then Cast(0 as decimal(10, 5)) Else ISNULL(REPLACE(CHT.cari_kampanyakodu,',','.'), 0) End) as decimal(10, 2)) FROM CARI_HESAPLAR CHT WHERE CHT.cari_kod=(SELECT TOP 1 SHI.sth_cari_kodu FROM STOK_HAREKETLERI SHI where SHI.sth_stok_kod=SH.sth_stok_kod and SHI.sth_tip=0 and SHI.sth_normal_iade=0 and SHI.sth_tarih<=SH.sth_tarih ORDER BY SHI.sth_tarih desc)),0),
 MusteriPrimPrimOrani = ISNULL(Cast((Case When ISNULL(REPLACE(cari_pasaport_no,',','.'), 0) = '' Then Cast(0 as decimal(10, 5)) Else ISNULL(REPLACE(cari_pasaport_no,',','.'), 0) End) as decimal(10, 2)),0),
@@ -401,16 +402,18 @@ WHERE CHH.cha_kod=SH.sth_cari_kodu and CHH.cha_Guid=SH.sth_fat_uid and CHH.cha_k
                     con.Close();
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     con.Close();
+                    hata = ex.Message;
                 }
 
                 DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
                 DateTime dtStop2 = System.DateTime.Now;
                 // The timing covers the splash, the query and the binding, from just before the
-                // splash opens.
+                // splash opens; a failure is shown instead.
                 RaporOlusturulmaSuresi(dtStart, dtStop2);
+                if (hata != null) { lblRaporSuresi.Text = "Rapor oluşturulamadı."; System.Windows.Forms.MessageBox.Show(hata, "Hata"); }
 
 
                 // These read the grid footer sums, so the "AraToplam" and "PrimDusulmusKarToplami"

@@ -36,8 +36,9 @@ namespace JalmeFen.Module
             if (kod != "TUMU") sorgu += " AND PlasiyerKodu = @PlasiyerKodu";
             if (txtMusteri.Text != "") sorgu += " AND MusteriKodu = @MusteriKodu";
             sorgu += " ORDER BY RiskYuzdesi DESC";
-            RaporPenceresi.Doldur(this, gridControl1, ConnectionString, sorgu, "@PlasiyerKodu", kod, "@MusteriKodu", txtMusteri.Text);
+            string hata = RaporPenceresi.Doldur(this, gridControl1, ConnectionString, sorgu, "@PlasiyerKodu", kod, "@MusteriKodu", txtMusteri.Text);
             RaporOlusturulmaSuresi(baslangic, DateTime.Now);
+            if (hata != null) { lblRaporSuresi.Text = "Rapor oluşturulamadı."; MessageBox.Show(hata, "Hata"); }
         }
 
         private void txtMusteri_KeyDown(object sender, KeyEventArgs e)

@@ -60,7 +60,7 @@ namespace JalmeFen.Module
 
                 MyConnection.Close();
 
-                if (cmbDepolar.Properties.Items.Count > 0) cmbDepolar.SelectedIndex = 2;
+                if (cmbDepolar.Properties.Items.Count > 0) cmbDepolar.SelectedIndex = Math.Min(2, cmbDepolar.Properties.Items.Count - 1);
             }
             catch
             {
@@ -287,6 +287,7 @@ namespace JalmeFen.Module
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(WaitForm1), true, true, false);
 
             System.Data.SqlClient.SqlConnection MyConnection = new System.Data.SqlClient.SqlConnection(ConnectionString);
+            string SqlHataMesaji = null;
 
             try
             {
@@ -342,10 +343,10 @@ namespace JalmeFen.Module
 "BeklemeGunSuresiKimulatif=(DATEDIFF(Day, @baslangicTarihi, @BitisTarihi)) /(case when dbo.mbt_DonemOrtalamaDevirHiziHesapla(T1.DonemBasiMiktarKimulatif,T1.DonemSonuMiktarKimulatif,T1.DonemIciCikanMiktarKimulatif)=0 Then 1 else dbo.mbt_DonemOrtalamaDevirHiziHesapla(T1.DonemBasiMiktarKimulatif,T1.DonemSonuMiktarKimulatif,T1.DonemIciCikanMiktarKimulatif) end ),\r\n" +
 "BeklemeGunSuresiDiger=(DATEDIFF(Day, @baslangicTarihi, @BitisTarihi)) /(case when dbo.mbt_DonemOrtalamaDevirHiziHesapla(T1.DonemBasiMiktarDiger,T1.DonemSonuMiktarDiger,T1.DonemIciCikanMiktarDiger)=0 Then 1 else dbo.mbt_DonemOrtalamaDevirHiziHesapla(T1.DonemBasiMiktarDiger,T1.DonemSonuMiktarDiger,T1.DonemIciCikanMiktarDiger) end ),\r\n" +
 "\r\n" +
-"MinStok= Round(( DonemIciCikanMiktar / (DATEDIFF(Day, @baslangicTarihi, @BitisTarihi) )) *@MinGun,0),\r\n" +
-"MaksStok=Round(( DonemIciCikanMiktar / (DATEDIFF(Day, @baslangicTarihi, @BitisTarihi) )) *@MaksGun,0),\r\n" +
-"UreticiBakiyeKimulatif = (UreticiBakiye + UreticiBakiyeDiger),\r\n" +
-"MusteriBakiyeKimulatif = (MusteriBakiye + MusteriBakiyeDiger)\r\n" +
+"MinStok= Round(( DonemIciCikanMiktar / (case when DATEDIFF(Day, @baslangicTarihi, @BitisTarihi)=0 Then 1 else DATEDIFF(Day, @baslangicTarihi, @BitisTarihi) end)) *@MinGun,0),\r\n" +
+"MaksStok=Round(( DonemIciCikanMiktar / (case when DATEDIFF(Day, @baslangicTarihi, @BitisTarihi)=0 Then 1 else DATEDIFF(Day, @baslangicTarihi, @BitisTarihi) end)) *@MaksGun,0),\r\n" +
+"UreticiBakiyeKimulatif = (UreticiBakiye + (CASE WHEN DepoKodu IN (1,2) Then UreticiBakiyeDiger Else 0 End)),\r\n" +
+"MusteriBakiyeKimulatif = (MusteriBakiye + (CASE WHEN DepoKodu IN (1,2) Then MusteriBakiyeDiger Else 0 End))\r\n" +
 "--DonemIciGirenMiktarKimulatif = (DonemIciGirenMiktar + DonemIciGirenMiktarDiger),\r\n" +
 "--DonemSonuMiktarKimulatif =(DonemSonuMiktar+DonemSonuMiktarDiger),\r\n" +
 "--DonemBasiMiktarKimulatif =(DonemBasiMiktar + DonemBasiMiktarDiger)\r\n" +
@@ -456,7 +457,7 @@ namespace JalmeFen.Module
                 // long.
                 da.SelectCommand.CommandTimeout = 0;
                 // Values are sent as strings and converted to int when assigned to the declared
-                // variables. Non-numeric text raises a SqlException, which is caught below.
+                // variables. Non-numeric text raises a SqlException, which is caught and shown below.
                 da.SelectCommand.Parameters.AddWithValue("@pDepoKodu", cmbDepolar.SelectedItem.ToString());
                 da.SelectCommand.Parameters.AddWithValue("@pMinGun", txtMin.Text);
                 da.SelectCommand.Parameters.AddWithValue("@pMaksGun", txtMaks.Text);
@@ -475,9 +476,9 @@ namespace JalmeFen.Module
                 MyConnection.Close();
 
             }
-            catch (System.Data.SqlClient.SqlException ex)
+            catch (Exception ex)
             {
-                string SqlHataMesaji = ex.Message.ToString();
+                SqlHataMesaji = ex.Message.ToString();
                 MyConnection.Close();
             }
 
@@ -488,6 +489,7 @@ namespace JalmeFen.Module
             DateTime createTime2 = DateTime.Now;
             // The elapsed time includes showing and closing the splash form.
             RaporOlusturulmaSuresi(createTime, createTime2);
+            if (SqlHataMesaji != null) { lblRaporSuresi.Text = "Rapor oluşturulamadı."; MessageBox.Show(SqlHataMesaji, "Hata"); }
 
         }
 

@@ -40,9 +40,10 @@ namespace JalmeFen.Module
                 + "FROM dbo.view_SatisIadeRaporu WHERE Yil * 100 + Ay >= @BaslangicDonem AND Yil * 100 + Ay <= @BitisDonem";
             if (txtMusteri.Text != "") sorgu += " AND MusteriKodu = @MusteriKodu";
             sorgu += " ORDER BY MusteriKodu, Yil, Ay";
-            RaporPenceresi.Doldur(this, gridControl1, ConnectionString, sorgu, "@BaslangicDonem", bas.Year * 100 + bas.Month,
+            string hata = RaporPenceresi.Doldur(this, gridControl1, ConnectionString, sorgu, "@BaslangicDonem", bas.Year * 100 + bas.Month,
                 "@BitisDonem", bit.Year * 100 + bit.Month, "@MusteriKodu", txtMusteri.Text);
             RaporOlusturulmaSuresi(baslangic, DateTime.Now);
+            if (hata != null) { lblRaporSuresi.Text = "Rapor oluşturulamadı."; MessageBox.Show(hata, "Hata"); }
         }
 
         private void txtMusteri_KeyDown(object sender, KeyEventArgs e)

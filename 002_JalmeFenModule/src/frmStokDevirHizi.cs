@@ -312,6 +312,7 @@ namespace JalmeFen.Module
             SplashScreenManager.ShowForm(this, typeof(WaitForm1), true, true, false);
 
             SqlConnection Baglanti = new SqlConnection(ConnectionString);
+            string hata = null;
 
             try
             {
@@ -325,8 +326,7 @@ namespace JalmeFen.Module
                 List<string> StokKodlari = new List<string>();
 
                 // A comma-separated entry becomes an IN list with one parameter per code. Every
-                // code is upper-cased but not trimmed, so spaces after a comma stay part of the
-                // code.
+                // code is trimmed and upper-cased, so spaces after a comma are dropped.
                 if (txtStokKodu.Text != "")
                 {
                     if (txtStokKodu.Text.Contains(","))
@@ -336,7 +336,7 @@ namespace JalmeFen.Module
 
                         for (int i = 0; i < Parcali.Length; i++)
                         {
-                            StokKodlari.Add(Parcali[i].ToUpper());
+                            StokKodlari.Add(Parcali[i].Trim().ToUpper());
 
                             if (i == 0)
                             {
@@ -543,14 +543,16 @@ namespace JalmeFen.Module
 
                 Baglanti.Close();
             }
-            catch
+            catch (Exception ex)
             {
                 Baglanti.Close();
+                hata = ex.Message;
             }
 
             SplashScreenManager.CloseForm(false);
             BitisZamani = DateTime.Now;
             RaporOlusturulmaSuresi(BaslangicZamani, BitisZamani);
+            if (hata != null) { lblRaporSuresi.Text = "Rapor oluşturulamadı."; MessageBox.Show(hata, "Hata"); }
         }
 
         private void dtpBaslangicTarihi_EditValueChanged(object sender, EventArgs e)

@@ -183,7 +183,7 @@ namespace JalmeFen.Module
         {
             TimeSpan gecenSure = bitisZamani - baslangicZamani;
             // For example, an elapsed time of 1.456 s shows as "Rapor 1.46 saniyede oluşturuldu."
-            // The time is also shown when the query failed with a SqlException.
+            // btnRaporla_Click shows a failure in its place.
             lblRaporSuresi.Text = "Rapor " + String.Format("{0:0.##}",gecenSure.TotalSeconds) + " saniyede oluşturuldu.";
         }
         #endregion
@@ -199,6 +199,7 @@ namespace JalmeFen.Module
             SplashScreenManager.ShowForm(this, typeof(WaitForm1), true, true, false);
             //
             SqlConnection Baglanti = new SqlConnection(ConnectionString);
+            string hata = null;
             try
             {
                 string Kod = "";
@@ -284,9 +285,10 @@ namespace JalmeFen.Module
 
                 Baglanti.Close();
             }
-            catch (SqlException)
+            catch (Exception ex)
             {
                 Baglanti.Close();
+                hata = ex.Message;
             }
             
             //Progress
@@ -295,6 +297,7 @@ namespace JalmeFen.Module
             DateTime raporBitisZamani = DateTime.Now;
             // The measured time includes showing the wait form and binding the grid.
             RaporOlusturulmaSuresi(raporBaslangic, raporBitisZamani);
+            if (hata != null) { lblRaporSuresi.Text = "Rapor oluşturulamadı."; MessageBox.Show(hata, "Hata"); }
         }
 
         private void satirKaydet(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
@@ -320,9 +323,9 @@ namespace JalmeFen.Module
                 string FaturaVadesi = gridView1.GetRowCellValue(rowHandle, gridColumnFaturaVadesi).ToString();
                 // Reminders fire at 09:00 on the due date: a due date read as midnight becomes
                 // 09:00 the same day. The cell text is parsed with the current culture. An empty
-                // (DBNull) due date gives an empty string, which DateTime.Parse rejects with a
-                // FormatException before the try block is entered.
-                DateTime AlarmTarihi = DateTime.Parse(FaturaVadesi).AddHours(9);
+                // (DBNull) due date gives an empty string: the notes are saved with no reminder.
+                bool vadeVar = DateTime.TryParse(FaturaVadesi, out DateTime AlarmTarihi);
+                AlarmTarihi = AlarmTarihi.AddHours(9);
                 SqlConnection Baglanti = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["SampleDB"].ConnectionString);
                 try
                 {
@@ -370,12 +373,12 @@ namespace JalmeFen.Module
                     }
                     SQLOkuyucu.Close();
                     Baglanti.Close();
-                    // An event is created or updated only when at least one note is non-empty.
-                    // Clearing both notes saves the empty notes but leaves any earlier event as it
-                    // was.
-                    if (Not1 != "" || Not2 != "")
+                    // An event is created or updated only when at least one note is non-empty and
+                    // the invoice has a due date. Clearing both notes saves the empty notes but
+                    // leaves any earlier event as it was.
+                    if ((Not1 != "" || Not2 != "") && vadeVar)
                     {
-                        DevExpress.ExpressApp.IObjectSpace os = Consts.Application.CreateObjectSpace();
+                        using DevExpress.ExpressApp.IObjectSpace os = Consts.Application.CreateObjectSpace();
                         string Baslik = MusteriKodu + "-" + Unvan + " - " + FaturaNumarasi + " Ödeme Hatırlatması";
                         // An existing reminder is matched when its subject contains this title.
                         // Editing notes again therefore updates the same event instead of adding a
@@ -392,9 +395,10 @@ namespace JalmeFen.Module
                         os.CommitChanges();
                     }
                 }
-                catch (SqlException)
+                catch (SqlException ex)
                 {
                     Baglanti.Close();
+                    MessageBox.Show(ex.Message, "Not kaydedilemedi");
                 }
             }
         }

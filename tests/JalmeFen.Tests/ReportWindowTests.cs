@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Globalization;
@@ -18,7 +19,30 @@ namespace JalmeFen.Tests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-        static void Click(Form f, string button) => F<Button>(f, button).PerformClick();
+        static string Click(Form f, string button) => Answer(() => F<Button>(f, button).PerformClick());
+        // Runs the action, answering each message box it shows; gives their texts.
+        static string Answer(Action action)
+        {
+            var texts = new List<string>();
+            EventHandler answer = (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(o => o.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)m.GetType().GetField("msgbox_text", Any).GetValue(m));
+                    m.Close();
+                }
+            };
+            Application.Idle += answer;
+            try { action(); }
+            finally { Application.Idle -= answer; }
+            return string.Join("|", texts);
+        }
+        // The query failed (no server here) and the window says so: in the label, and why in a message.
+        static void Basarisiz(Form f, string mesajlar)
+        {
+            Assert.Equal("Rapor oluşturulamadı.", Sure(f));
+            Assert.NotEqual("", mesajlar);
+        }
         static string Sure(Form f) => F<Control>(f, "lblRaporSuresi").Text;
         const string Bos = "Rapor Henüz oluşturulmadı....";
 
@@ -62,27 +86,24 @@ namespace JalmeFen.Tests
                 lbl.TextChanged += (s, e) => { if (lbl.Text != Bos) grid.DataSource = sonuc; };
                 cmb.Properties.Items.Add("P01;Ali Veli");
                 cmb.SelectedIndex = 1;
-                Click(f, "btnIkiTartihArasiniSorgula");
-                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+                Basarisiz(f, Click(f, "btnIkiTartihArasiniSorgula"));
                 Assert.Equal("Fatura Kar Oranı : %15.00", F<Control>(f, "lblFaturaKarligi").Text);
 
                 lbl.Text = Bos;
                 sonuc = Table("AraToplam", "PrimDusulmusKarToplami", 500.0, 0.0);
                 F<Control>(f, "txtEvrakSira").Text = "1042";
-                Click(f, "btnSadeceEvrakRaporla");
+                Basarisiz(f, Click(f, "btnSadeceEvrakRaporla"));
                 Assert.Equal("Fatura Kar Oranı : %0.00", F<Control>(f, "lblFaturaKarligi").Text);
 
                 lbl.Text = Bos;
                 F<Control>(f, "txtMusteri").Text = "120.001";
-                Click(f, "btnFaturalariGetir");
-                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+                Basarisiz(f, Click(f, "btnFaturalariGetir"));
 
                 // A rep code typed over "TUMU", not picked, runs the report for that code.
                 lbl.Text = Bos;
                 cmb.SelectedIndex = 0;
                 cmb.Text = "P01";
-                Click(f, "btnIkiTartihArasiniSorgulaLot");
-                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+                Basarisiz(f, Click(f, "btnIkiTartihArasiniSorgulaLot"));
 
                 // An emptied box is "": the window's own check focuses the combo and runs nothing.
                 lbl.Text = Bos;
@@ -106,8 +127,7 @@ namespace JalmeFen.Tests
                 Click(f, "btnRaporla");
                 Assert.Equal(Bos, Sure(f));
                 F<Control>(f, "txtMusteri").Text = "320.01";
-                Click(f, "btnRaporla");
-                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+                Basarisiz(f, Click(f, "btnRaporla"));
                 Assert.Null(F<GridControl>(f, "gridControl1").DataSource);
 
                 // Each footer sums its own column.
@@ -131,8 +151,7 @@ namespace JalmeFen.Tests
                 F<DateEdit>(f, "dtpBitisTarihi").EditValue = new DateTime(yil, 3, 1);
                 Assert.Equal("Gün : " + (DateTime.IsLeapYear(yil) ? 60 : 59), F<Control>(f, "lblGun").Text);
                 F<Control>(f, "txtStokKodu").Text = "s001,s002";
-                Click(f, "btnRaporla");
-                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+                Basarisiz(f, Click(f, "btnRaporla"));
             }
         }
 
@@ -143,10 +162,10 @@ namespace JalmeFen.Tests
             {
                 // The reps cannot be read here; "SECINIZ" is still there and selected, so Raporla runs.
                 Assert.Equal("SECINIZ", F<ComboBoxEdit>(f, "cmbPlasiyerler").SelectedItem);
-                Click(f, "btnRaporla");
-                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+                Basarisiz(f, Click(f, "btnRaporla"));
 
-                // A note typed in the grid: its save ends in the SQL error path, caught.
+                // A note typed in the grid: its save ends in the SQL error path, which says so; with no
+                // due date the note is still saved (no reminder).
                 var t = new DataTable();
                 foreach (var c in new[] { "Oid", "MusteriKodu", "Unvan", "FaturaNumarasi", "Not1", "Not2" }) t.Columns.Add(c);
                 t.Columns.Add("FaturaVadesi", typeof(DateTime));
@@ -154,8 +173,11 @@ namespace JalmeFen.Tests
                 var grid = F<GridControl>(f, "gridControl1");
                 grid.DataSource = t;
                 var cells = grid.Controls.OfType<DataGridView>().Single();
-                cells.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "Not1").Value = "Ayın 5'inde arayın";
+                DataGridViewCell Not(string name) => cells.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == name);
+                Assert.NotEqual("", Answer(() => Not("Not1").Value = "Ayın 5'inde arayın"));
                 Assert.Equal("Ayın 5'inde arayın", F<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1").GetRowCellValue(0, "Not1"));
+                t.Rows[0]["FaturaVadesi"] = DBNull.Value;
+                Assert.NotEqual("", Answer(() => Not("Not2").Value = "Vadesiz"));
             }
         }
 
@@ -170,14 +192,12 @@ namespace JalmeFen.Tests
                 Click(f, "btnRaporla");
                 Assert.Equal(Bos, Sure(f));
                 F<DateEdit>(f, "dtpTarih").EditValue = DateTime.Today;
-                Click(f, "btnRaporla");
-                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+                Basarisiz(f, Click(f, "btnRaporla"));
             }
             using (var f = Open<frmMusteriRiskRaporu>("DorlariaDB_V16_DEMO2022"))
             {
                 Assert.Equal("TUMU", F<ComboBoxEdit>(f, "cmbPlasiyerler").SelectedItem);
-                Click(f, "btnRaporla");
-                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+                Basarisiz(f, Click(f, "btnRaporla"));
                 Assert.Null(F<GridControl>(f, "gridControl1").DataSource);
             }
             using (var f = Open<frmSatisIadeRaporu>("DorlariaDB_V16_DEMO2022"))
@@ -187,8 +207,7 @@ namespace JalmeFen.Tests
                 Click(f, "btnRaporla");
                 Assert.Equal(Bos, Sure(f));
                 F<DateEdit>(f, "dtpBaslangicTarihi").EditValue = new DateTime(2026, 2, 1);
-                Click(f, "btnRaporla");
-                Assert.Contains("saniyede oluşturuldu.", Sure(f));
+                Basarisiz(f, Click(f, "btnRaporla"));
             }
         }
 

@@ -16,7 +16,7 @@ namespace JalmeFen.Module.BusinessObjects.Definitions
     /// Agreement record with one attached file per row. Musteri is stored by its code in
     /// Musteri_kodu without a foreign key, because Musteri maps to a read-only view.
     /// </summary>
-    [DevExpress.ExpressApp.DC.XafDefaultProperty("Musteri_kodu")]
+    [DevExpress.ExpressApp.DC.XafDefaultProperty("Musteri")]
     [FileAttachment("FileData")]
     [ImageName("BO_Person")]
     [VisibleInDashboards(true)]
@@ -104,7 +104,7 @@ namespace JalmeFen.Module.BusinessObjects.Definitions
     /// row with no brand is allowed.
     /// </summary>
     [XafDisplayName("Bedelsiz Ürün Maliyeti Tanımlama")]
-    [XafDefaultProperty("MarkaKodu")]
+    [XafDefaultProperty("Marka")]
     [ImageName("Price")]
     [VisibleInDashboards(true)]
     [VisibleInReports(true)]
@@ -365,7 +365,7 @@ namespace JalmeFen.Module.BusinessObjects.Definitions
     /// of them is tied to PlasiyerHedefTipi by any rule in this class.
     /// </summary>
     [XafDisplayName("Plasiyer Hedefleri")]
-    [XafDefaultProperty("PlasiyerKodu")]
+    [XafDefaultProperty("Plasiyer")]
     [ImageName("Categorize")]
     [VisibleInDashboards(true)]
     [VisibleInReports(true)]
@@ -487,7 +487,7 @@ namespace JalmeFen.Module.BusinessObjects.Definitions
     /// Same shape as MusteriAnlasmalari but stored in its own table for commitments. A change to
     /// one class's mapping does not carry over to the other.
     /// </summary>
-    [XafDefaultProperty("Musteri_kodu")]
+    [XafDefaultProperty("Musteri")]
     [FileAttachment("FileData")]
     [ImageName("BO_Person")]
     [VisibleInDashboards(true)]

@@ -19,7 +19,7 @@ namespace JalmeFen.Module.BusinessObjects.Listeler
     [VisibleInDashboards(true)]
     [VisibleInReports(true)]
     [Appearance("MusteriRiskLimitiRaporu-RiskYuzdesi-Yellow", AppearanceItemType = "ViewItem", TargetItems = "RiskYuzdesi", BackColor = "#ffffb3", FontColor = "Black", Criteria = "Abs(RiskYuzdesi) <= 99 && Abs(RiskYuzdesi) >= 70 ")]
-    [Appearance("MusteriRiskLimitiRaporu-RiskYuzdesi-Red", AppearanceItemType = "ViewItem", TargetItems = "RiskYuzdesi", BackColor = "#ffb3b3", FontColor = "Black", Criteria = "Abs(RiskYuzdesi) == 100")]
+    [Appearance("MusteriRiskLimitiRaporu-RiskYuzdesi-Red", AppearanceItemType = "ViewItem", TargetItems = "RiskYuzdesi", BackColor = "#ffb3b3", FontColor = "Black", Criteria = "Abs(RiskYuzdesi) > 99")]
     public class MusteriRiskLimitiRaporu : XPLiteObject
     {
         [Key(true)]

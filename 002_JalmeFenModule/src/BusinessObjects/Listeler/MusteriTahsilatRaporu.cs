@@ -8,7 +8,7 @@ using JalmeFen.Module.BusinessObjects.Definitions;
 namespace JalmeFen.Module.BusinessObjects.Listeler
 {
     [XafDisplayName("Tahsilat Raporu")]
-    [XafDefaultProperty("Musteri_Kodu")]
+    [XafDefaultProperty("Musteri")]
     [NavigationItem(false)]
     [VisibleInDashboards(true)]
     [VisibleInReports(true)]

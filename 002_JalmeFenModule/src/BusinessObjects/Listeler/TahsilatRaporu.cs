@@ -18,8 +18,8 @@ namespace JalmeFen.Module.BusinessObjects.Listeler
     [Persistent("view_TahsilatRaporu")]
     [VisibleInDashboards(true)]
     [VisibleInReports(true)]
-    [Appearance("MusteriBakiyeRaporu-RiskYuzdesi-Yellow", AppearanceItemType = "ViewItem", TargetItems = "Bakiye", BackColor = "#ffffb3", FontColor = "Black", Criteria = "Abs(Bakiye) <= 99 && Abs(Bakiye) >= 70 ")]
-    [Appearance("MusteriBakiyeRaporu-RiskYuzdesi-Red", AppearanceItemType = "ViewItem", TargetItems = "Bakiye", BackColor = "#ffb3b3", FontColor = "Black", Criteria = "Abs(Bakiye) == 100")]
+    [Appearance("MusteriBakiyeRaporu-RiskYuzdesi-Yellow", AppearanceItemType = "ViewItem", TargetItems = "RiskYuzdesi", BackColor = "#ffffb3", FontColor = "Black", Criteria = "Abs(RiskYuzdesi) <= 99 && Abs(RiskYuzdesi) >= 70 ")]
+    [Appearance("MusteriBakiyeRaporu-RiskYuzdesi-Red", AppearanceItemType = "ViewItem", TargetItems = "RiskYuzdesi", BackColor = "#ffb3b3", FontColor = "Black", Criteria = "Abs(RiskYuzdesi) > 99")]
     public class TahsilatRaporu : XPLiteObject
     {
         [Key(true)]

@@ -16,7 +16,7 @@ namespace JalmeFen.Module.BusinessObjects.Puan
     /// rows are deleted physically.
     /// </summary>
     [XafDisplayName("Müşteri Puan Takip")]
-    [XafDefaultProperty("Musteri_Kodu")]
+    [XafDefaultProperty("Musteri")]
     [ImageName("Tools")]
     [NavigationItem("Müşteri")]
     [VisibleInDashboards(true)]
