@@ -38,6 +38,9 @@ namespace JalmeFen.Tests {
         public MobileTestModule() { AdditionalExportedTypes.Add(typeof(MobileNote)); }
         public string GetMobileResourcesRelativePath() => "Mobile";
     }
+    public class MobileSubTestModule : ModuleBase, IMobileResourcesHolder {
+        public string GetMobileResourcesRelativePath() => @"Mobile\Sub";
+    }
     public class MobileTestApp : MobileApplication, IMobileApplicationHolder {
         public static readonly Dictionary<string, string> Mappings = new Dictionary<string, string>();
         public MobileTestApp() {
@@ -122,6 +125,9 @@ namespace JalmeFen.Tests {
         [Fact]
         public void J18_AssemblyReadersReadEmbeddedResources() {
             Assert.Contains("class MobileTests", Read(new ModulesResourcesReader(), "MobileTests.cs"));
+            var app = new MobileTestApp(); app.Modules.Add(new MobileSubTestModule());
+            var modules = new ModulesResourcesReader(); modules.Setup(app);
+            Assert.True(modules.TryReadResource("App.config", out byte[] config)); Assert.Contains("<configuration>", Encoding.UTF8.GetString(config));
             Assert.Contains("<widget", Read(new XafMobileAssemblyResourcesReader(), "config.xml"));
             Assert.Null(Read(new XafMobileAssemblyResourcesReader(), "missing.xml"));
         }

@@ -69,7 +69,9 @@ namespace DevExpress.ExpressApp.Mobile.ResourcesHttpHandler {
             if (url == "https://unpkg.com/devextreme@17.1.4/localization/messages/es.json") {
                 return new byte[0];
             }
-            return new WebClient().DownloadData(url);
+            using (WebClient client = new WebClient()) {
+                return client.DownloadData(url);
+            }
         }
         protected virtual bool TryReadResourceFromCache(string resourceName, out byte[] contents) {
             contents = null;

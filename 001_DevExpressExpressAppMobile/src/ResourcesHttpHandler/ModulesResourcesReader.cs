@@ -12,7 +12,7 @@ namespace DevExpress.ExpressApp.Mobile.ResourcesHttpHandler {
 			foreach (ModuleBase module in mobileApplication.Modules) {
 				IMobileResourcesHolder holder = module as IMobileResourcesHolder;
 				if (holder != null) {
-					string filePath = holder.GetMobileResourcesRelativePath().Replace("//", ".");
+					string filePath = holder.GetMobileResourcesRelativePath().Replace("\\", ".");
 					Assembly asm = module.GetType().Assembly;
 					string currentAssemblyName = GetAssemblyName(asm);
 					string projectRelativeResourceName = string.Format("{0}.{1}.{2}", 
