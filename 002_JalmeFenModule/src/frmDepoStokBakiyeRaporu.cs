@@ -50,7 +50,7 @@ namespace JalmeFen.Module
         {
             if (e.KeyCode == Keys.F10)
             {
-                new frmRehberStok(this, txtStokKodu).ShowDialog();
+                using (var rehber = new frmRehberStok(this, txtStokKodu)) rehber.ShowDialog();
             }
         }
 

@@ -206,7 +206,7 @@ namespace JalmeFen.Module {
             // box to fill in.
             if (e.KeyCode == Keys.F10)
             {
-                frmRehberMusteri frmRehber = new frmRehberMusteri(this, txtMusteri);
+                using frmRehberMusteri frmRehber = new frmRehberMusteri(this, txtMusteri);
                 frmRehber.ShowDialog();
 
             }

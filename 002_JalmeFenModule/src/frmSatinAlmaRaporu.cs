@@ -559,7 +559,7 @@ namespace JalmeFen.Module
                 // This is a static filter set before the lookup is built. It limits the lookup to
                 // account codes starting with 320.
                 frmRehberMusteri.sqlEKKisit = " AND Kodu LIKE N'320%'";
-                frmRehberMusteri f = new frmRehberMusteri(this, txtMusteri);
+                using frmRehberMusteri f = new frmRehberMusteri(this, txtMusteri);
                 f.ShowDialog();
             }
         }

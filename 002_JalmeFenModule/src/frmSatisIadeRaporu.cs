@@ -49,7 +49,7 @@ namespace JalmeFen.Module
         {
             if (e.KeyCode == Keys.F10)
             {
-                new frmRehberMusteri(this, txtMusteri).ShowDialog();
+                using (var rehber = new frmRehberMusteri(this, txtMusteri)) rehber.ShowDialog();
             }
         }
 

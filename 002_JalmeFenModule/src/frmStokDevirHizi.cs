@@ -589,7 +589,7 @@ namespace JalmeFen.Module
         {
             if (e.KeyCode == Keys.F10)
             {
-                var Rehber = new frmRehberStok(this, this.txtStokKodu);
+                using var Rehber = new frmRehberStok(this, this.txtStokKodu);
                 Rehber.ShowDialog();
             }
         }

@@ -406,7 +406,7 @@ namespace JalmeFen.Module
 
                 // F10 in the customer box opens the customer picker as a modal dialog, passing
                 // this form and the text box.
-                frmRehberMusteri cs = new frmRehberMusteri(this, txtMusteri);
+                using frmRehberMusteri cs = new frmRehberMusteri(this, txtMusteri);
                 cs.ShowDialog();
             }
         }

@@ -20,7 +20,7 @@ namespace JalmeFen.Module.Win.Controllers
 
         void showWindowAction_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
-            IObjectSpace _Os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
+            using IObjectSpace _Os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
             object _User = _Os.GetObject<string>(SecuritySystem.CurrentUserName);
             // When no user object comes back, nothing opens and no message is shown.
             if (_User != null)
@@ -32,7 +32,7 @@ namespace JalmeFen.Module.Win.Controllers
                     // This static member is shared with the 2019 stock controller, so whichever
                     // controller runs last decides the database for the next form it opens.
                     frmDepoStokBakiyeRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_SAMPLE2022"].ConnectionString;
-                    frmDepoStokBakiyeRaporu f = new frmDepoStokBakiyeRaporu();
+                    using frmDepoStokBakiyeRaporu f = new frmDepoStokBakiyeRaporu();
                     f.ShowDialog();
                 }
                 else

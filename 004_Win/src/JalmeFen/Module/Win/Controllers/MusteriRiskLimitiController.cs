@@ -20,7 +20,7 @@ namespace JalmeFen.Module.Win.Controllers
         /// </summary>
         private void showWindowAction_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
-            IObjectSpace os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
+            using IObjectSpace os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
             object currentUser = os.GetObject(DevExpress.ExpressApp.SecuritySystem.CurrentUserName);
             if (currentUser != null)
             {
@@ -31,7 +31,7 @@ namespace JalmeFen.Module.Win.Controllers
                     // The connection string is static, so it stays pointed at this database for
                     // every later instance until another action assigns it.
                     frmMusteriRiskRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_DEMO2022"].ConnectionString;
-                    var reportForm = new frmMusteriRiskRaporu();
+                    using var reportForm = new frmMusteriRiskRaporu();
                     reportForm.ShowDialog();
                 }
                 else

@@ -20,7 +20,7 @@ namespace JalmeFen.Module.Win.Controllers
         /// </summary>
         private void showWindowAction_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
-            IObjectSpace os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
+            using IObjectSpace os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
             object currentUser = os.GetObject(DevExpress.ExpressApp.SecuritySystem.CurrentUserName);
             if (currentUser != null)
             {
@@ -30,7 +30,7 @@ namespace JalmeFen.Module.Win.Controllers
                 {
                     // Static, so the value set here applies to every later instance of the form.
                     frmSatisIadeRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_DEMO2022"].ConnectionString;
-                    var reportForm = new frmSatisIadeRaporu();
+                    using var reportForm = new frmSatisIadeRaporu();
                     reportForm.ShowDialog();
                 }
                 else

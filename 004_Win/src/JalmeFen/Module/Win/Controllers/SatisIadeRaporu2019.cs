@@ -21,7 +21,7 @@ namespace JalmeFen.Module.Win.Controllers
 
         void showWindowAction_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
-            IObjectSpace _Os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
+            using IObjectSpace _Os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
             object _User = _Os.GetObject<string>(SecuritySystem.CurrentUserName);
             // When no user object comes back, nothing opens and no message is shown.
             if (_User != null)
@@ -33,7 +33,7 @@ namespace JalmeFen.Module.Win.Controllers
                     // A static member set just before the form is created, pointing it at the 2019
                     // database. The 2022-or-2019 choice lives only here.
                     frmSatisIadeRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_SAMPLE2019"].ConnectionString;
-                    frmSatisIadeRaporu f = new frmSatisIadeRaporu();
+                    using frmSatisIadeRaporu f = new frmSatisIadeRaporu();
                     f.ShowDialog();
                 }
                 else

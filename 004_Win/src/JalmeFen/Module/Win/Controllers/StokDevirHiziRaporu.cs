@@ -19,7 +19,7 @@ namespace JalmeFen.Module.Win.Controllers
         /// </summary>
         private void showWindowAction_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
-            IObjectSpace os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
+            using IObjectSpace os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
             object currentUser = os.GetObject(DevExpress.ExpressApp.SecuritySystem.CurrentUserName);
             if (currentUser != null)
             {
@@ -30,7 +30,7 @@ namespace JalmeFen.Module.Win.Controllers
                     // Static, so the value stays in force for later instances until the 2019
                     // action replaces it.
                     frmStokDevirHizi.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_DEMO2022"].ConnectionString;
-                    var reportForm = new frmStokDevirHizi();
+                    using var reportForm = new frmStokDevirHizi();
                     reportForm.ShowDialog();
                 }
                 else

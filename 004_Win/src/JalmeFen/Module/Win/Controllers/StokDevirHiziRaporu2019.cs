@@ -19,7 +19,7 @@ namespace JalmeFen.Module.Win.Controllers
         /// </summary>
         private void showWindowAction_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
-            IObjectSpace os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
+            using IObjectSpace os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
             object currentUser = os.GetObject(DevExpress.ExpressApp.SecuritySystem.CurrentUserName);
             if (currentUser != null)
             {
@@ -29,7 +29,7 @@ namespace JalmeFen.Module.Win.Controllers
                     // Static and shared with the 2022 action, so whichever action runs last
                     // decides the database.
                     frmStokDevirHizi.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_DEMO2019"].ConnectionString;
-                    var reportForm = new frmStokDevirHizi();
+                    using var reportForm = new frmStokDevirHizi();
                     reportForm.ShowDialog();
                 }
                 else

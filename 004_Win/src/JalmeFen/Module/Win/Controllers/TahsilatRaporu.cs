@@ -20,7 +20,7 @@ namespace JalmeFen.Module.Win.Controllers
 
         void showWindowAction_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
-            IObjectSpace _Os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
+            using IObjectSpace _Os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
             object _User = _Os.GetObject<string>(SecuritySystem.CurrentUserName);
             // When no user object comes back, nothing opens and no message is shown.
             if (_User != null)
@@ -32,7 +32,7 @@ namespace JalmeFen.Module.Win.Controllers
                     // This static member is shared with the 2019 collections controller; it is set
                     // right before creating the form so the 2022 database is used.
                     frmTahsilatRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_SAMPLE2022"].ConnectionString;
-                    frmTahsilatRaporu f = new frmTahsilatRaporu();
+                    using frmTahsilatRaporu f = new frmTahsilatRaporu();
                     f.ShowDialog();
                 }
                 else

@@ -20,7 +20,7 @@ namespace JalmeFen.Module.Win.Controllers
 
         void showWindowAction_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
-            IObjectSpace _Os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
+            using IObjectSpace _Os = Consts.Application.CreateObjectSpace(SecuritySystem.CurrentUser.GetType());
             object _User = _Os.GetObject<string>(SecuritySystem.CurrentUserName);
             // When no user object comes back, nothing opens and no message is shown.
             if (_User != null)
@@ -32,7 +32,7 @@ namespace JalmeFen.Module.Win.Controllers
                     // Must be assigned before the form is created, since the 2022 controller
                     // writes a different database into the same static member.
                     frmTahsilatRaporu.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DorlariaDB_V16_SAMPLE2019"].ConnectionString;
-                    frmTahsilatRaporu f = new frmTahsilatRaporu();
+                    using frmTahsilatRaporu f = new frmTahsilatRaporu();
                     f.ShowDialog();
                 }
                 else
